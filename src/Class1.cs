@@ -1,0 +1,1044 @@
+using System;
+
+internal partial class Module1
+{
+    internal static int fnCalroBex()
+    {
+        int iModuleID;
+        iModuleID = 42;
+        return iModuleID;
+    }
+
+    internal static unsafe void* @new(uint size, void* _Where)
+    {
+        void* t = _Where;
+        return t;
+    }
+
+    internal static unsafe void delete(void* t, void* @as)
+    {
+    }
+
+    internal static unsafe std._Iterator_base* ClearIteratorBase(std._Iterator_base* t)
+    {
+        *(int*)t = 0;
+        return t;
+    }
+
+    internal static unsafe sbyte* GetExceptionMessage(std.logic_error* t)
+    {
+        sbyte* @as = GetNarrowStringText((std.NarrowString*)((nint)t + 12));
+        return @as;
+    }
+
+    internal static unsafe CAcByteStream* ReadProfileDetails(CAcByteStream* robjByteStream, CAcGSMProfileDet* rprfData)
+    {
+        ReadFromStream(robjByteStream, (uint*)rprfData);
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 4));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 32));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 60));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 88));
+        ReadFromStream(robjByteStream, (int*)((nint)rprfData + 116));
+        ReadFromStream(robjByteStream, (int*)((nint)rprfData + 120));
+        ReadFromStream(robjByteStream, (int*)((nint)rprfData + 124));
+        return robjByteStream;
+    }
+
+    internal static unsafe CAcByteStream* WriteProfileDetails(CAcByteStream* robjByteStream, CAcGSMProfileDet* rprfData)
+    {
+        WriteToStream(robjByteStream, (uint*)rprfData);
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 4));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 32));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 60));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 88));
+        WriteToStream(robjByteStream, (int*)((nint)rprfData + 116));
+        WriteToStream(robjByteStream, (int*)((nint)rprfData + 120));
+        WriteToStream(robjByteStream, (int*)((nint)rprfData + 124));
+        return robjByteStream;
+    }
+
+    internal static unsafe CAcByteStream* WriteAdapterInformation(CAcByteStream* robjByteStream, CAcWanAdapterInformation* robjAdptInfo)
+    {
+        WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 284));
+        WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 280));
+        WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 288));
+        WriteToStream(robjByteStream, (std.NativeValue28*)robjAdptInfo);
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 168));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 56));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 28));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 84));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 252));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 224));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 140));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 112));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 196));
+        WriteToStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 294));
+        WriteToStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 292));
+        WriteToStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 296));
+        WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 300));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 304));
+        WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 332));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 336));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 364));
+        WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 420));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 424));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 392));
+        return robjByteStream;
+    }
+
+    internal static unsafe CAcByteStream* ReadAdapterInformation(CAcByteStream* robjByteStream, CAcWanAdapterInformation* robjAdptInfo)
+    {
+        ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 284));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 280));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 288));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)robjAdptInfo);
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 168));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 56));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 28));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 84));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 252));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 224));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 140));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 112));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 196));
+        ReadFromStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 294));
+        ReadFromStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 292));
+        ReadFromStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 296));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 300));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 304));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 332));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 336));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 364));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 420));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 424));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 392));
+        return robjByteStream;
+    }
+
+    internal static unsafe CAcByteStream* WriteWanStatus(CAcByteStream* robjByteStream, CAcWanStatus* robjWanConnStatus)
+    {
+        WriteToStream(robjByteStream, (uint*)robjWanConnStatus);
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 28));
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 20));
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 16));
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 4));
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 24));
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 8));
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 12));
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 32));
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 36));
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 48));
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 44));
+        WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 40));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjWanConnStatus + 52));
+        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjWanConnStatus + 80));
+        return robjByteStream;
+    }
+
+    internal static unsafe CAcByteStream* ReadWanStatus(CAcByteStream* robjByteStream, CAcWanStatus* robjWanConnStatus)
+    {
+        ReadFromStream(robjByteStream, (uint*)robjWanConnStatus);
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 28));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 20));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 16));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 4));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 24));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 8));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 12));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 32));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 36));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 48));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 44));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 40));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjWanConnStatus + 52));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjWanConnStatus + 80));
+        return robjByteStream;
+    }
+
+    internal static unsafe CAcByteStream* WriteGsmNetworkInfo(CAcByteStream* robjByteStream, CAcGSMNetworkInfo* robjGsmInfo)
+    {
+        WriteToStream(robjByteStream, (int*)((nint)robjGsmInfo + 28));
+        WriteToStream(robjByteStream, (int*)((nint)robjGsmInfo + 32));
+        WriteToStream(robjByteStream, (int*)((nint)robjGsmInfo + 48));
+        WriteToStream(robjByteStream, (int*)((nint)robjGsmInfo + 36));
+        WriteToStream(robjByteStream, (uint*)((nint)robjGsmInfo + 40));
+        WriteToStream(robjByteStream, (uint*)((nint)robjGsmInfo + 44));
+        WriteToStream(robjByteStream, (uint*)((nint)robjGsmInfo + 52));
+        WriteToStream(robjByteStream, (std.NativeValue28*)robjGsmInfo);
+        return robjByteStream;
+    }
+
+    internal static unsafe CAcByteStream* ReadGsmNetworkInfo(CAcByteStream* robjByteStream, CAcGSMNetworkInfo* robjGsmInfo)
+    {
+        ReadFromStream(robjByteStream, (int*)((nint)robjGsmInfo + 28));
+        ReadFromStream(robjByteStream, (int*)((nint)robjGsmInfo + 32));
+        ReadFromStream(robjByteStream, (int*)((nint)robjGsmInfo + 48));
+        ReadFromStream(robjByteStream, (int*)((nint)robjGsmInfo + 36));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjGsmInfo + 40));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjGsmInfo + 44));
+        ReadFromStream(robjByteStream, (uint*)((nint)robjGsmInfo + 52));
+        ReadFromStream(robjByteStream, (std.NativeValue28*)robjGsmInfo);
+        return robjByteStream;
+    }
+
+    internal static unsafe CCalroBex* PassThroughWrap(CCalroBex* t, CCalroBex* @as)
+    {
+        CCalroBex* by = t;
+        return by;
+    }
+
+    internal static unsafe sbyte* AtlW2AHelper(sbyte* lpa, ushort* lpw, int nChars, uint acp)
+    {
+        sbyte* t;
+        if ((lpa == null) || (lpw == null))
+            t = null;
+        else
+        {
+            *lpa = 0;
+
+            int count = WideCharToMultiByte(acp, 0, lpw, -1, lpa, nChars, null, null);
+            if (count == 0)
+                t = null;
+            else
+                t = lpa;
+        }
+        return t;
+    }
+
+    internal static unsafe int DestroyCriticalSection(ATL.CComCriticalSection *t)
+    {
+        DeleteCriticalSection((_RTL_CRITICAL_SECTION*)t);
+        int @as = default(int);
+        return @as;
+    }
+
+
+    internal static unsafe ATL.CAtlReleaseManagedClassFactories *ReleaseManagedFactories(ATL.CAtlReleaseManagedClassFactories *t)
+    {
+        return t;
+    }
+
+    internal static float PowFloat(float _X, float _Y)
+    {
+        float t = (float)pow(_X, _Y);
+        return t;
+    }
+
+    internal static unsafe void WaitMutexLock(CAcMutexLock* t)
+    {
+        WaitForSingleObject((void*)*(int*)((nint)t + 4), uint.MaxValue);
+    }
+
+    internal static unsafe void ReleaseMutexLock(CAcMutexLock* t)
+    {
+        ReleaseMutex((void*)*(int*)((nint)t + 4));
+    }
+
+    internal static unsafe uint WaitEventHandle(CAcEventHanlde *t, uint dwTimeOut)
+    {
+        uint@as = default(uint);
+        if (*(int*)((nint)t + 4) != 0)
+        {
+            @as = WaitForSingleObject((void*)*(int*)((nint)t + 4), dwTimeOut);
+        }
+
+        uint by = @as;
+        return by;
+    }
+
+    internal static unsafe void SignalEventHandle(CAcEventHanlde *t)
+    {
+        if (*(int*)((nint)t + 4) != 0)
+        {
+            SetEvent((void*)*(int*)((nint)t + 4));
+        }
+
+    }
+
+    internal static unsafe void ResetEventHandle(CAcEventHanlde *t)
+    {
+        if (*(int*)((nint)t + 4) != 0)
+        {
+            ResetEvent((void*)*(int*)((nint)t + 4));
+        }
+
+    }
+
+    internal static unsafe ConnectionStatistics *InitConnectionStatistics(ConnectionStatistics *t)
+    {
+        ZeroConnectionStatistics(t);
+        return t;
+    }
+
+    internal static unsafe void ZeroConnectionStatistics(ConnectionStatistics *t)
+    {
+        *(int*)((nint)t + 20) = 0;
+        *(int*)((nint)t + 16) = 0;
+        *(int*)((nint)t + 12) = 0;
+        *(int*)((nint)t + 8) = 0;
+        *(int*)((nint)t + 4) = 0;
+        *(int*)t = 0;
+    }
+
+    internal static unsafe SimLockStatus *InitSimLockStatus(SimLockStatus *t)
+    {
+        ZeroSimLockStatus(t);
+        return t;
+    }
+
+    internal static unsafe void ZeroSimLockStatus(SimLockStatus *t)
+    {
+        *(int*)t = 0;
+        *(int*)((nint)t + 4) = 0;
+    }
+
+    internal static unsafe SimUnlock *InitSimUnlock(SimUnlock *t)
+    {
+        ZeroSimUnlock(t);
+        return t;
+    }
+
+    internal static unsafe void ZeroSimUnlock(SimUnlock *t)
+    {
+        *(int*)t = 0;
+        *(int*)((nint)t + 4) = 0;
+    }
+
+    internal static unsafe SimUnlockRetry *InitSimUnlockRetry(SimUnlockRetry *t)
+    {
+        ZeroSimUnlockRetry(t);
+        return t;
+    }
+
+    internal static unsafe void ZeroSimUnlockRetry(SimUnlockRetry *t)
+    {
+        *(int*)t = 0;
+        *(int*)((nint)t + 4) = 0;
+        *(int*)((nint)t + 8) = 0;
+        *(int*)((nint)t + 12) = 0;
+        *(int*)((nint)t + 16) = 0;
+    }
+
+    internal static unsafe void ClearPlmnsIdentified(PLMNsIdentified *t)
+    {
+        *(int*)t = 0;
+        afv((std.NetworkInfoVector*)((nint)t + 4));
+    }
+
+
+    internal static unsafe void DestroyPlmnsIdentified(PLMNsIdentified* t)
+    {
+        DestroyNetworkInfoVector((std.NetworkInfoVector*)((nint)t + 4));
+    }
+
+    internal static unsafe CAcGSMNetworkInfo* InitGsmNetworkInfo(CAcGSMNetworkInfo* t)
+    {
+        ConstructNativeValue((std.NativeValue28*)t);
+        return t;
+    }
+
+    internal static unsafe void DestroyGsmNetworkInfo( CAcGSMNetworkInfo* t)
+    {
+        DestroyNativeValue((std.NativeValue28*)t);
+    }
+
+    internal static unsafe void ConvertACtoSonyRadioMode(__AC_WAN_SERVICE_TYPE eAcWanMode, F3507gAPI.RadioMode* reRadiomode)
+    {
+        __AC_WAN_SERVICE_TYPE t = eAcWanMode;
+        t = t - 1;
+        switch (t)
+        {
+            case (__AC_WAN_SERVICE_TYPE)0:
+                *(int*)reRadiomode = 2;
+                break;
+            case (__AC_WAN_SERVICE_TYPE)1:
+                *(int*)reRadiomode = 1;
+                break;
+            case (__AC_WAN_SERVICE_TYPE)2:
+            case (__AC_WAN_SERVICE_TYPE)3:
+                *(int*)reRadiomode = 0;
+                break;
+            default:
+                break;
+        }
+    }
+
+    internal static unsafe void GetFacilityLockErrorState(uint * rapiRet)
+    {
+        if (*(int*)rapiRet == 0)
+        {
+            uint num = gdwFacilityErrorCode;
+            if (num == 1202 || num == 1209)
+            {
+                *(int*)rapiRet = 301;
+            }
+        }
+    }
+
+    internal static unsafe CAcGSMNetworkInfo* CopyGsmNetworkInfo(CAcGSMNetworkInfo *t, CAcGSMNetworkInfo *@as)
+    {
+        AssignNativeValue((std.NativeValue28*)t, (std.NativeValue28*)@as);
+        *(int*)((nint)t + 28) = *(int*)((nint)@as + 28);
+        *(int*)((nint)t + 32) = *(int*)((nint)@as + 32);
+        *(int*)((nint)t + 36) = *(int*)((nint)@as + 36);
+        *(int*)((nint)t + 40) = *(int*)((nint)@as + 40);
+        *(int*)((nint)t + 44) = *(int*)((nint)@as + 44);
+        *(int*)((nint)t + 48) = *(int*)((nint)@as + 48);
+        *(int*)((nint)t + 52) = *(int*)((nint)@as + 52);
+        CAcGSMNetworkInfo* by = t;
+        return by;
+    }
+
+    internal static unsafe void DestroyNetworkInfoVector(std.NetworkInfoVector *t)
+    {
+        ReleaseNetworkInfoStorage(t);
+    }
+
+    internal static unsafe uint GetNetworkInfoCount(std.NetworkInfoVector* t)
+    {
+        int by;
+        if (*(int*)((nint)t + 4) == 0)
+        {
+            by = 0;
+        }
+        else
+        {
+            by = (*(int*)((nint)t + 8) - *(int*)((nint)t + 4)) / 56;
+        }
+
+        uint @as = (uint)by;
+        return @as;
+    }
+
+    internal static unsafe uint GetNetworkInfoCapacity(std.NetworkInfoVector *t)
+    {
+        int by;
+        if (*(int*)((nint)t + 4) == 0)
+        {
+            by = 0;
+        }
+        else
+        {
+            by = (*(int*)((nint)t + 12) - *(int*)((nint)t + 4)) / 56;
+        }
+
+        uint @as = (uint)by;
+        return @as;
+    }
+
+    internal static unsafe std.NetworkInfoIterator *GetNetworkInfoBegin(std.NetworkInfoVector *t, std.NetworkInfoIterator *@as)
+    {
+        std.NetworkInfoIterator *by = MakeNetworkInfoIterator(@as, (CAcGSMNetworkInfo*)*(int*)((nint)t + 4), (std._Container_base *)t);
+        return by;
+    }
+
+    internal static unsafe std.NetworkInfoIterator *GetNetworkInfoEnd(std.NetworkInfoVector *t, std.NetworkInfoIterator *@as)
+    {
+        std.NetworkInfoIterator *by = MakeNetworkInfoIterator(@as, (CAcGSMNetworkInfo*)*(int*)((nint)t + 8), (std._Container_base *)t);
+        return by;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool AllocateNetworkInfoVector(std.NetworkInfoVector* t, uint _Capacity)
+    {
+        *(int*)((nint)t + 4) = 0;
+        *(int*)((nint)t + 8) = 0;
+        *(int*)((nint)t + 12) = 0;
+        bool @as;
+        if (_Capacity == 0)
+        {
+            @as = false;
+        }
+        else
+        {
+            if (GetMaxVectorSize(t) < _Capacity)
+            {
+                agm();
+            }
+            else
+            {
+                *(int*)((nint)t + 4) = (int)AllocateNetworkInfoBlock((std.NativeReference*)t, _Capacity);
+                *(int*)((nint)t + 8) = *(int*)((nint)t + 4);
+                *(int*)((nint)t + 12) = *(int*)((nint)t + 4) + (int)_Capacity * 56;
+            }
+
+            @as = true;
+        }
+
+        return @as;
+    }
+
+    internal static unsafe void ReleaseNetworkInfoStorage(std.NetworkInfoVector* t)
+    {
+        if (*(int*)((nint)t + 4) != 0)
+        {
+            DestroyNetworkInfoRange(t, (CAcGSMNetworkInfo*)*(int*)((nint)t + 4), (CAcGSMNetworkInfo*)*(int*)((nint)t + 8));
+            DeallocateNetworkInfo((std.NativeReference*)t, (CAcGSMNetworkInfo*)*(int*)((nint)t + 4), (uint)((*(int*)((nint)t + 12) - *(int*)((nint)t + 4)) / 56));
+        }
+
+        *(int*)((nint)t + 4) = 0;
+        *(int*)((nint)t + 8) = 0;
+        *(int*)((nint)t + 12) = 0;
+    }
+
+    internal static unsafe CAcGSMNetworkInfo* UninitFillNetworkInfo(std.NetworkInfoVector *t, CAcGSMNetworkInfo *_Ptr, uint _Count, CAcGSMNetworkInfo *_Val)
+    {
+        ahb(_Ptr, _Count, _Val, (std.NativeReference*)t);
+        CAcGSMNetworkInfo* @as = (CAcGSMNetworkInfo*)((nint)_Ptr + (int)(_Count * 56u));
+        return @as;
+    }
+
+    internal static unsafe std.AllocatorHolder *InitAllocatorHolder(std.AllocatorHolder *t, std.NativeReference *_Al)
+    {
+        AssignAllocator((std.NativeReference*)t, _Al);
+        return t;
+    }
+
+    internal static unsafe std.NativeReference *GetAllocator(std.NativeReference *t)
+    {
+        return t;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.NativeReference *AssignAllocator(std.NativeReference *t, std.NativeReference *@as)
+    {
+        return t;
+    }
+
+
+    internal static unsafe CAcGSMNetworkInfo *GetIteratorValue(std.NetworkInfoIterator *t)
+    {
+        CAcGSMNetworkInfo *@as = ags((std.VectorIterator*)t);
+        return @as;
+    }
+
+    internal static unsafe uint GetMaxVectorSize(std.NetworkInfoVector* t)
+    {
+        uint @as = ComputeMaxElements((std.NativeReference*)t);
+        return @as;
+    }
+
+    internal static unsafe void DestroyNetworkInfoRange(std.NetworkInfoVector* t, CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last)
+    {
+        ahc(_First, _Last, (std.NativeReference*)t);
+    }
+
+    internal static unsafe void DeallocateNetworkInfo(std.NativeReference*t, CAcGSMNetworkInfo* _Ptr, uint _1)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe CAcGSMNetworkInfo *AllocateNetworkInfoBlock(std.NativeReference *t, uint _Count)
+    {
+        CAcGSMNetworkInfo *@as = ahg(_Count, default(uint));
+        return @as;
+    }
+
+
+    internal static unsafe std.NetworkInfoIterator *MakeNetworkInfoIterator(std.NetworkInfoIterator *t, CAcGSMNetworkInfo *_Ptr, std._Container_base *_Pvector)
+    {
+        InitIteratorWithContainer((std.VectorIterator*)t, _Ptr, _Pvector);
+        return t;
+    }
+
+    internal static unsafe std.NetworkInfoIterator *AdvanceNetworkInfoIterator(std.NetworkInfoIterator *t, int _Off)
+    {
+        agw((std.VectorIterator*)t, _Off);
+        std.NetworkInfoIterator* @as = t;
+        return @as;
+    }
+
+    internal static unsafe int GetIteratorDifference(std.NetworkInfoIterator *t, std.VectorIterator *_Right)
+    {
+        int @as = ComputeIteratorDistance((std.VectorIterator*)t, _Right);
+        return @as;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IteratorNotEquals(std.VectorIterator *t, std.VectorIterator *_Right)
+    {
+        int by;
+        if (!IteratorEquals(t, _Right))
+        {
+            by = 1;
+        }
+        else
+        {
+            by = 0;
+        }
+
+        bool @as = by != 0;
+        return @as;
+    }
+
+    internal static unsafe uint ComputeMaxElements(std.NativeReference *t)
+    {
+        uint @as = 76695844u;
+        uint @do;
+        if (0u < @as)
+        {
+            @do = @as;
+        }
+        else
+        {
+            @do = 1u;
+        }
+
+        uint by = @do;
+        return by;
+    }
+
+    internal static unsafe std.VectorIterator *InitIteratorWithContainer(std.VectorIterator *t, CAcGSMNetworkInfo *_Ptr, std._Container_base *_Pvector)
+    {
+        InitIteratorBase((std.IteratorHolder*)t);
+        if (((_Pvector == null) || ((uint)(*(int*)((nint)_Pvector + 4)) > (nuint)(nint)_Ptr)) || !((nuint)(nint)_Ptr <= (uint)(*(int*)((nint)_Pvector + 8))))
+            _invalid_parameter_noinfo();
+        *(int*)t = (int)_Pvector;
+        *(int*)((nint)t + 4) = (int)_Ptr;
+        return t;
+    }
+
+    internal static unsafe int ComputeIteratorDistance(std.VectorIterator *t, std.VectorIterator *_Right)
+    {
+        if ((*(int*)t == 0) || (*(int*)t != *(int*)_Right))
+            _invalid_parameter_noinfo();
+        int @as = (*(int*)((nint)t + 4) - *(int*)((nint)_Right + 4)) / 56;
+        return @as;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IteratorEquals(std.VectorIterator *t, std.VectorIterator *_Right)
+    {
+        if ((*(int*)t == 0) || (*(int*)t != *(int*)_Right))
+            _invalid_parameter_noinfo();
+        int by;
+        if (*(int*)((nint)t + 4) == *(int*)((nint)_Right + 4))
+        {
+            by = 1;
+        }
+        else
+        {
+            by = 0;
+        }
+
+        bool @as = by != 0;
+        return @as;
+    }
+
+    internal static unsafe std.IteratorHolder *InitIteratorBase(std.IteratorHolder *t)
+    {
+        ClearIteratorBase((std._Iterator_base*)t);
+        return t;
+    }
+
+    internal static unsafe CAcGSMNetworkInfo *UninitCopyNetworkInfo(std.NetworkInfoVector *t, CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Ptr)
+    {
+        CAcGSMNetworkInfo *@as = ahm(_First, _Last, _Ptr, (std.NativeReference*)t);
+        return @as;
+    }
+
+    internal static unsafe CAcGSMNetworkInfo *UnwrapIterator(CAcGSMNetworkInfo** _It)
+    {
+        return UnwrapIterator(_It, default(std._Unchanged_checked_iterator_base_type_tag));
+    }
+
+    internal static unsafe std.random_access_iterator_tag *CastIteratorTag(std.random_access_iterator_tag *t, CAcGSMNetworkInfo** @as, CAcGSMNetworkInfo** by)
+    {
+        std.random_access_iterator_tag *@do = t;
+        return @do;
+    }
+
+    internal static unsafe std._Nonscalar_ptr_iterator_tag SelectIteratorTag(CAcGSMNetworkInfo** t, CAcGSMNetworkInfo** @as)
+    {
+        std._Nonscalar_ptr_iterator_tag by = default(std._Nonscalar_ptr_iterator_tag), @do = default(std._Nonscalar_ptr_iterator_tag);
+        by = @do;
+        return by;
+    }
+
+    internal static unsafe void CopyNetworkInfoRange(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, std.NativeReference *_Al, std._Nonscalar_ptr_iterator_tag _1)
+    {
+        while ((nint)_First != (nint)_Last)
+        {
+            DestroyNetworkInfo(_Al, _First);
+            _First = (CAcGSMNetworkInfo*)((nint)_First + 56);
+        }
+        return;
+    }
+
+    internal static unsafe void FillNetworkInfoRange(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Val)
+    {
+        while ((nint)_First != (nint)_Last)
+        {
+            CopyGsmNetworkInfo(_First, _Val);
+            _First = (CAcGSMNetworkInfo*)((nint)_First + 56);
+        }
+        return;
+    }
+
+    internal static unsafe std._Undefined_move_tag SelectMoveTag(CAcGSMNetworkInfo** t)
+    {
+        std._Undefined_move_tag @as = default(std._Undefined_move_tag), by = default(std._Undefined_move_tag);
+        @as = by;
+        return @as;
+    }
+
+    internal static unsafe void ConstructNetworkInfo(std.NativeReference* t, CAcGSMNetworkInfo* _Ptr, CAcGSMNetworkInfo* _Val)
+    {
+        ahv(_Ptr, _Val);
+    }
+
+    internal static unsafe void DestroyNetworkInfo(std.NativeReference* t, CAcGSMNetworkInfo* _Ptr)
+    {
+        DestroySingleNetworkInfo(_Ptr);
+    }
+
+    internal static unsafe CAcGSMNetworkInfo *UnwrapIterator(CAcGSMNetworkInfo** _It, std._Unchanged_checked_iterator_base_type_tag _1)
+    {
+        CAcGSMNetworkInfo *t = (CAcGSMNetworkInfo*)*(int*)_It;
+        return t;
+    }
+
+    internal static unsafe CAcGSMNetworkInfo *CopyRangeForward(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Dest, std.forward_iterator_tag _3, std._Nonscalar_ptr_iterator_tag _4, std._Range_checked_iterator_tag _5)
+    {
+        while ((nint)_First != (nint)_Last)
+        {
+            CopyGsmNetworkInfo(_Dest, _First);
+            _Dest = (CAcGSMNetworkInfo*)((nint)_Dest + 56);
+            _First = (CAcGSMNetworkInfo*)((nint)_First + 56);
+        }
+        CAcGSMNetworkInfo* t = _Dest;
+        return t;
+    }
+
+    internal static unsafe CAcGSMNetworkInfo *MoveRangeForward(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Dest, std.NativeReference *_Al, std._Undefined_move_tag _4, std._Range_checked_iterator_tag _5)
+    {
+        CAcGSMNetworkInfo *t = ahy(_First, _Last, _Dest, _Al);
+        return t;
+    }
+
+    internal static unsafe void DestroySingleNetworkInfo(CAcGSMNetworkInfo *_Ptr)
+    {
+        FreeNetworkInfoStorage(_Ptr, 0u);
+    }
+
+    internal static unsafe void *FreeNetworkInfoStorage(CAcGSMNetworkInfo *t, uint @as)
+    {
+        DestroyGsmNetworkInfo(t);
+        if ((@as & 1u) != 0)
+        {
+            delete(t);
+        }
+
+        void *by = t;
+        return by;
+    }
+
+    internal static unsafe CAcGSMNetworkInfo *CopyRangeBackward(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Dest, std.forward_iterator_tag _3, std._Nonscalar_ptr_iterator_tag _4, std._Range_checked_iterator_tag _5)
+    {
+        while ((nint)_First != (nint)_Last)
+        {
+            _Last = (CAcGSMNetworkInfo*)((nint)_Last - 56);
+            _Dest = (CAcGSMNetworkInfo*)((nint)_Dest - 56);
+            CopyGsmNetworkInfo(_Dest, _Last);
+        }
+        CAcGSMNetworkInfo* t = _Dest;
+        return t;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsNativeRuntimeActive()
+    {
+        int by;
+        int @as;
+        int t;
+        if (__native_dllmain_reason == 0xffffffffu)
+        {
+            @as = 0;
+        }
+        else
+        {
+            @as = 1;
+        }
+        if (@as == 0)
+            return true;
+        if (__native_vcclrit_reason == 0xffffffffu)
+        {
+            by = 0;
+        }
+        else
+        {
+            by = 1;
+        }
+        if (by != 0)
+            return true;
+        if ((__native_dllmain_reason == 1u ? 1 : 0) == 0 && (__native_dllmain_reason == 0u ? 1 : 0) == 0)
+        {
+            t = 1;
+        }
+        else
+        {
+            t = 0;
+        }
+
+        return t != 0;
+    }
+
+    internal static unsafe int ReleaseCookie(void* cookie)
+    {
+        GC.KeepAlive(int.MaxValue);
+        return 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool ShouldRunExitHandlers()
+    {
+        return ((aig() && !aaj) || aih() && !aal && __native_startup_state == 0) ? true : false;
+    }
+
+    internal static void ResetExitCount()
+    {
+        exitHandlerCount = 0;
+    }
+
+    internal static void ResetExitSignal()
+    {
+        exitSignaled = 0;
+    }
+
+    internal static void ResetLoaderFlag()
+    {
+        loaderLocked = false;
+    }
+
+    internal static void ResetRegisterState()
+    {
+        registerState = (b.Progress.State)0;
+    }
+
+    internal static void ResetUnloadState()
+    {
+        unloadState = (b.Progress.State)0;
+    }
+
+    internal static void ResetStartupState()
+    {
+        startupState = (b.Progress.State)0;
+    }
+
+    internal static void ResetInitState()
+    {
+        initState = (b.Progress.State)0;
+    }
+
+    internal static unsafe void ReportInitFailure(b.LanguageSupport* t)
+    {
+        SetHandleTarget((HandleRef*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        aij();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void RegisterUnloadHandler(b.LanguageSupport* t)
+    {
+        SetHandleTarget((HandleRef*)t, "The C++ module failed to load during registration for the unload events.\n");
+        RegisterUnloadEvent(new EventHandler(OnAppDomainUnload));
+    }
+
+    internal static void CallAppExitCallback()
+    {
+        _app_exit_callback();
+    }
+
+
+    [System.Runtime.ConstrainedExecution.PrePrepareMethod]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    internal static unsafe void OnAppDomainUnload(object source, EventArgs arguments)
+    {
+        if ((exitHandlerCount != 0) && System.Threading.Interlocked.Exchange(ref exitSignaled, 1) == 0)
+        {
+            bool wtf = System.Threading.Interlocked.Decrement(ref aam) == 0;
+            CallAppExitCallback();
+            if (wtf)
+            {
+                aja();
+            }
+        }
+    }
+
+    internal static unsafe int RunExitCleanup(void* cookie)
+    {
+        _exit_callback();
+        aaj = false;
+        if (aap)
+        {
+            _cexit();
+            __native_startup_state = (__enative_startup_state)0;
+            aap = false;
+        }
+        aal = false;
+        return 0;
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void FinishInitFailure(b.LanguageSupport* t, Exception innerException)
+    {
+        try
+        {
+            bool flag = System.Threading.Interlocked.Decrement(ref aam) == 0;
+            CallAppExitCallback();
+            if (flag)
+            {
+                aja();
+            }
+        }
+        catch (Exception ex)
+        {
+            ReportNestedFailure(innerException, ex);
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    internal static unsafe void InitializeModule(b.LanguageSupport* t)
+    {
+        bool flag = false;
+        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            SetHandleTarget((HandleRef*)t, "The C++ module failed to load.\n");
+            System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+            try { }
+            finally
+            {
+                System.Threading.Interlocked.Increment(ref aam);
+                flag = true;
+            }
+            aix(t);
+        }
+        catch (Exception ex)
+        {
+            if (flag)
+            {
+                FinishInitFailure(t, ex);
+            }
+            ReportLoadFailure(GetHandleTarget((HandleRef*)t), ex);
+        }
+    }
+
+    internal static unsafe b.LanguageSupport* AllocateHandle(b.LanguageSupport* t)
+    {
+        AllocGcHandle((HandleRef*)t);
+        return t;
+    }
+
+    internal static unsafe void FreeHandle(b.LanguageSupport* t)
+    {
+        FreeGcHandle((HandleRef*)t);
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe HandleRef* AllocGcHandle(HandleRef* t)
+    {
+        System.IntPtr @as = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+        *(int*)t = (int)@as.ToPointer();
+        return t;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(HandleRef* t)
+    {
+        nint @as = new System.IntPtr(*(int*)t);
+        System.Runtime.InteropServices.GCHandle by = (System.Runtime.InteropServices.GCHandle)@as;
+        by.Free();
+        *(int*)t = 0;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe HandleRef* SetHandleTarget(HandleRef* @as, string t)
+    {
+        nint by = new System.IntPtr(*(int*)@as);
+        System.Runtime.InteropServices.GCHandle @do = (System.Runtime.InteropServices.GCHandle)by;
+        @do.Target = (object)t;
+        return @as;
+    }
+
+    internal static unsafe string GetHandleTarget(HandleRef* t)
+    {
+        nint @as = new System.IntPtr(*(int*)t);
+        System.Runtime.InteropServices.GCHandle by = (System.Runtime.InteropServices.GCHandle)@as;
+        return (string)by.Target;
+    }
+
+    internal static unsafe void RegisterAtexit()
+    {
+        _atexit_m_appdomain((delegate*<void>)(&ajo));
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool EnsureExitList()
+    {
+        if (!ajm())
+        {
+            ajl();
+        }
+        return ajm();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe int _initatexit_m()
+    {
+        bool by = true;
+        int @as = 0;
+        if (EnsureExitList() == by)
+        {
+            System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
+            aax = (delegate*<void>*)t.ToPointer();
+            aaw = aax;
+            aav = 32u;
+            @as = 1;
+        }
+        return @as;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe int _initatexit_app_domain()
+    {
+        bool @as = true;
+        if (EnsureExitList() == @as)
+        {
+            System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
+            __onexitbegin_app_domain = (delegate*<void>*)t.ToPointer();
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32u;
+        }
+        return 1;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe System.ValueType GetHandleValue(b.HandleSlot* t)
+    {
+        uint @as = (uint)(*(int*)t);
+        if (@as != 0u)
+        {
+            nint by = new System.IntPtr(@as);
+            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(by);
+        }
+        return null;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static System.ModuleHandle GetThisModuleHandle()
+    {
+        return typeof(b.ThisModule).Module.ModuleHandle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken)
+    {
+        System.IntPtr t;
+        System.RuntimeMethodHandle ae = GetThisModuleHandle().ResolveMethodHandle((int)(void*)methodToken);
+        t = ae.GetFunctionPointer();
+        return (delegate*<void*>)t.ToPointer();
+    }
+}
