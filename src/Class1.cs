@@ -992,7 +992,7 @@ internal partial class Module1
         int @as = 0;
         if (EnsureExitList() == by)
         {
-            System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
+            System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(32 * sizeof(delegate*<void>));
             aax = (delegate*<void>*)t.ToPointer();
             aaw = aax;
             aav = 32u;
@@ -1007,7 +1007,7 @@ internal partial class Module1
         bool @as = true;
         if (EnsureExitList() == @as)
         {
-            System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
+            System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(32 * sizeof(delegate*<void>));
             __onexitbegin_app_domain = (delegate*<void>*)t.ToPointer();
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32u;
@@ -1040,5 +1040,196 @@ internal partial class Module1
         System.RuntimeMethodHandle ae = GetThisModuleHandle().ResolveMethodHandle((int)(void*)methodToken);
         t = ae.GetFunctionPointer();
         return (delegate*<void*>)t.ToPointer();
+    }
+
+    internal static unsafe void afv(std.NetworkInfoVector* t)
+    {
+        *(int*)t = 0;
+        AllocateNetworkInfoVector(t, 0u);
+    }
+
+    internal static void agm()
+    {
+        throw new InvalidOperationException("vector<T> too long");
+    }
+
+    internal static unsafe CAcGSMNetworkInfo* ahg(uint _Count, uint _1)
+    {
+        CAcGSMNetworkInfo* t = (CAcGSMNetworkInfo*)@new(_Count * 56u);
+        return t;
+    }
+
+    internal static unsafe void ahv(CAcGSMNetworkInfo* _Ptr, CAcGSMNetworkInfo* _Val)
+    {
+        CAcGSMNetworkInfo* t = (CAcGSMNetworkInfo*)@new(56u, _Ptr);
+        ConstructNativeValue((std.NativeValue28*)t, (std.NativeValue28*)_Val);
+        System.Buffer.MemoryCopy((void*)((nint)_Val + 28), (void*)((nint)t + 28), 28, 28);
+    }
+
+    internal static unsafe void ahb(CAcGSMNetworkInfo* _First, uint _Count, CAcGSMNetworkInfo* _Val, std.NativeReference* _Al)
+    {
+        while (_Count != 0u)
+        {
+            ConstructNetworkInfo(_Al, _First, _Val);
+            _First = (CAcGSMNetworkInfo*)((nint)_First + 56);
+            _Count--;
+        }
+    }
+
+    internal static unsafe CAcGSMNetworkInfo* ahm(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, CAcGSMNetworkInfo* _Dest, std.NativeReference* _Al)
+    {
+        while ((nint)_First != (nint)_Last)
+        {
+            ConstructNetworkInfo(_Al, _Dest, _First);
+            _Dest = (CAcGSMNetworkInfo*)((nint)_Dest + 56);
+            _First = (CAcGSMNetworkInfo*)((nint)_First + 56);
+        }
+        CAcGSMNetworkInfo* t = _Dest;
+        return t;
+    }
+
+    internal static unsafe CAcGSMNetworkInfo* ahy(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, CAcGSMNetworkInfo* _Dest, std.NativeReference* _Al)
+    {
+        return ahm(_First, _Last, _Dest, _Al);
+    }
+
+    internal static unsafe void ahc(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, std.NativeReference* _Al)
+    {
+        CopyNetworkInfoRange(_First, _Last, _Al, SelectIteratorTag(&_First, &_Last));
+    }
+
+    internal static unsafe CAcGSMNetworkInfo* ags(std.VectorIterator* t)
+    {
+        CAcGSMNetworkInfo* @as = (CAcGSMNetworkInfo*)*(int*)((nint)t + 4);
+        return @as;
+    }
+
+    internal static unsafe std.VectorIterator* agw(std.VectorIterator* t, int _Off)
+    {
+        *(int*)((nint)t + 4) += _Off * 56;
+        return t;
+    }
+
+    // This mixed module has both a per-process part and a native part to initialise.
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool aig()
+    {
+        return true;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool aih()
+    {
+        return true;
+    }
+
+    internal static unsafe void aix(b.LanguageSupport* t)
+    {
+        ResetExitCount();
+        ResetExitSignal();
+        ResetLoaderFlag();
+        ResetRegisterState();
+        ResetUnloadState();
+        ResetStartupState();
+        ResetInitState();
+        if (ShouldRunExitHandlers())
+        {
+            ReportInitFailure(t);
+        }
+        _initatexit_m();
+        _initatexit_app_domain();
+        RegisterAtexit();
+        exitHandlerCount = 1;
+        RegisterUnloadHandler(t);
+    }
+
+    internal static void aij()
+    {
+        if (aih() && !aal && __native_startup_state == 0)
+        {
+            __native_startup_state = __enative_startup_state.__initialized;
+            aap = true;
+            aal = true;
+        }
+        if (aig() && !aaj)
+        {
+            aaj = true;
+        }
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ajm()
+    {
+        fixed (b.HandleSlot* t = &moduleHandleSlot)
+        {
+            return GetHandleValue(t) != null;
+        }
+    }
+
+    internal static unsafe void ajl()
+    {
+        fixed (b.HandleSlot* t = &moduleHandleSlot)
+        {
+            *(int*)t = (int)System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(new object()));
+        }
+    }
+
+    internal static unsafe int _atexit_m_appdomain(delegate*<void> func)
+    {
+        uint count = (uint)(__onexitend_app_domain - __onexitbegin_app_domain);
+        if (count == __exit_list_size_app_domain)
+        {
+            __exit_list_size_app_domain *= 2u;
+            System.IntPtr t = System.Runtime.InteropServices.Marshal.ReAllocHGlobal((nint)__onexitbegin_app_domain, (nint)(__exit_list_size_app_domain * sizeof(delegate*<void>)));
+            __onexitbegin_app_domain = (delegate*<void>*)t.ToPointer();
+            __onexitend_app_domain = __onexitbegin_app_domain + count;
+        }
+        *__onexitend_app_domain = func;
+        __onexitend_app_domain++;
+        return 0;
+    }
+
+    internal static unsafe void ajo()
+    {
+        fixed (ATL.CAtlReleaseManagedClassFactories* t = &_AtlReleaseManagedClassFactories)
+        {
+            ReleaseManagedFactories(t);
+        }
+    }
+
+    internal static unsafe void _app_exit_callback()
+    {
+        delegate*<void>* t = __onexitbegin_app_domain;
+        delegate*<void>* @as = __onexitend_app_domain;
+        __onexitbegin_app_domain = null;
+        __onexitend_app_domain = null;
+        RunExitList(t, @as);
+    }
+
+    internal static unsafe void _exit_callback()
+    {
+        delegate*<void>* t = aax;
+        delegate*<void>* @as = aaw;
+        aax = null;
+        aaw = null;
+        RunExitList(t, @as);
+    }
+
+    // Runs an exit list newest first and frees it.
+    internal static unsafe void RunExitList(delegate*<void>* _First, delegate*<void>* _Last)
+    {
+        if (_First == null)
+            return;
+        while (_Last != _First)
+        {
+            _Last--;
+            (*_Last)();
+        }
+        System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)_First);
+    }
+
+    internal static unsafe void aja()
+    {
+        RunExitCleanup(null);
     }
 }

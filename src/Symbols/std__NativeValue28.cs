@@ -14,7 +14,7 @@ namespace std
         [SpecialName]
         public unsafe static void CopyFrom(NativeValue28* target, NativeValue28* source)
         {
-            Module1.CopyNativeValue(target, source);
+            Module1.ConstructNativeValue(target, source);
         }
         [SpecialName]
         public unsafe static void Destroy(NativeValue28* target)

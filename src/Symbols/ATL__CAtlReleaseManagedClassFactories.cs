@@ -1,0 +1,9 @@
+using System.Runtime.CompilerServices;
+
+namespace ATL
+{
+    [NativeCppClass]
+    internal struct CAtlReleaseManagedClassFactories
+    {
+    }
+}

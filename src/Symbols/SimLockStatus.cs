@@ -1,0 +1,8 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct SimLockStatus
+{
+}

@@ -1,0 +1,6 @@
+using System.Runtime.CompilerServices;
+
+[NativeCppClass]
+internal struct _SECURITY_ATTRIBUTES
+{
+}

@@ -1,0 +1,12 @@
+namespace b
+{
+    internal class Progress
+    {
+        internal enum State
+        {
+            NotStarted,
+            Started,
+            Completed
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace std
+{
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    internal struct NetworkInfoVector
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.CompilerServices;
+
+namespace std
+{
+    [NativeCppClass]
+    internal struct _Undefined_move_tag
+    {
+    }
+}
