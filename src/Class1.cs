@@ -992,8 +992,8 @@ internal partial class Module1
         int @as = 0;
         if (EnsureExitList() == by)
         {
-            System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(32 * sizeof(delegate*<void>));
-            aax = (delegate*<void>*)t.ToPointer();
+            System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(32 * sizeof(void*));
+            aax = (void**)t.ToPointer();
             aaw = aax;
             aav = 32u;
             @as = 1;
@@ -1007,8 +1007,8 @@ internal partial class Module1
         bool @as = true;
         if (EnsureExitList() == @as)
         {
-            System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(32 * sizeof(delegate*<void>));
-            __onexitbegin_app_domain = (delegate*<void>*)t.ToPointer();
+            System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(32 * sizeof(void*));
+            __onexitbegin_app_domain = (void**)t.ToPointer();
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32u;
         }
@@ -1180,11 +1180,11 @@ internal partial class Module1
         if (count == __exit_list_size_app_domain)
         {
             __exit_list_size_app_domain *= 2u;
-            System.IntPtr t = System.Runtime.InteropServices.Marshal.ReAllocHGlobal((nint)__onexitbegin_app_domain, (nint)(__exit_list_size_app_domain * sizeof(delegate*<void>)));
-            __onexitbegin_app_domain = (delegate*<void>*)t.ToPointer();
+            System.IntPtr t = System.Runtime.InteropServices.Marshal.ReAllocHGlobal((nint)__onexitbegin_app_domain, (nint)(__exit_list_size_app_domain * sizeof(void*)));
+            __onexitbegin_app_domain = (void**)t.ToPointer();
             __onexitend_app_domain = __onexitbegin_app_domain + count;
         }
-        *__onexitend_app_domain = func;
+        *__onexitend_app_domain = (void*)func;
         __onexitend_app_domain++;
         return 0;
     }
@@ -1199,37 +1199,49 @@ internal partial class Module1
 
     internal static unsafe void _app_exit_callback()
     {
-        delegate*<void>* t = __onexitbegin_app_domain;
-        delegate*<void>* @as = __onexitend_app_domain;
-        __onexitbegin_app_domain = null;
-        __onexitend_app_domain = null;
-        RunExitList(t, @as);
+        RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
     }
 
     internal static unsafe void _exit_callback()
     {
-        delegate*<void>* t = aax;
-        delegate*<void>* @as = aaw;
-        aax = null;
-        aaw = null;
-        RunExitList(t, @as);
+        RunExitList(ref aax, ref aaw);
     }
 
-    // Runs an exit list newest first and frees it.
-    internal static unsafe void RunExitList(delegate*<void>* _First, delegate*<void>* _Last)
+    // Takes an exit list off its fields, runs it newest first and frees it.
+    internal static unsafe void RunExitList(ref void** _First, ref void** _Last)
     {
-        if (_First == null)
+        void** t = _First;
+        void** @as = _Last;
+        _First = null;
+        _Last = null;
+        if (t == null)
             return;
-        while (_Last != _First)
+        while (@as != t)
         {
-            _Last--;
-            (*_Last)();
+            @as--;
+            ((delegate*<void>)*@as)();
         }
-        System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)_First);
+        System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)t);
     }
 
     internal static unsafe void aja()
     {
         RunExitCleanup(null);
+    }
+
+    // The module start that loading the assembly runs.
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static unsafe void StartModule()
+    {
+        b.LanguageSupport t;
+        AllocateHandle(&t);
+        try
+        {
+            InitializeModule(&t);
+        }
+        finally
+        {
+            FreeHandle(&t);
+        }
     }
 }

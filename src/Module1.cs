@@ -34,11 +34,12 @@ internal partial class Module1
     [FixedAddressValueType]
     internal static b.HandleSlot moduleHandleSlot;
 
+    // The exit lists hold function pointers as void*: Mono cannot compile code that names a pointer to a function pointer.
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe void** __onexitbegin_app_domain;
 
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static unsafe void** __onexitend_app_domain;
 
     [FixedAddressValueType]
     internal static int aam;
@@ -62,10 +63,10 @@ internal partial class Module1
     internal static uint __native_vcclrit_reason = uint.MaxValue;
 
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* aax;
+    internal static unsafe void** aax;
 
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* aaw;
+    internal static unsafe void** aaw;
 
     [FixedAddressValueType]
     internal static uint aav;
@@ -367,10 +368,10 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern void __security_init_cookie();
 
-    [DllImport("msvcm90.dll", EntryPoint = "ReportLoadFailure", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern void ReportLoadFailure(string p0, System.Exception p1);
+    public static void ReportLoadFailure(string p0, System.Exception p1)
+    {
+        throw new System.IO.FileLoadException(p0, p1);
+    }
 
     [DllImport("msvcm90.dll", EntryPoint = "ReportLoadFailure", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -382,15 +383,16 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern void ReportUnexpectedFailure();
 
-    [DllImport("msvcm90.dll", EntryPoint = "ReportNestedFailure", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern void ReportNestedFailure(System.Exception p0, System.Exception p1);
+    public static void ReportNestedFailure(System.Exception p0, System.Exception p1)
+    {
+        throw new AggregateException("The C++ module failed to load, and undoing its initialization failed too.\n", p0, p1);
+    }
 
-    [DllImport("msvcm90.dll", EntryPoint = "RegisterUnloadEvent", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public static extern void RegisterUnloadEvent(System.EventHandler p0);
+    public static void RegisterUnloadEvent(System.EventHandler p0)
+    {
+        AppDomain.CurrentDomain.DomainUnload += p0;
+        AppDomain.CurrentDomain.ProcessExit += p0;
+    }
 
     [DllImport("msvcr90.dll", EntryPoint = "_cexit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
