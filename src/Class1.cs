@@ -322,7 +322,7 @@ internal partial class Module1
     internal static unsafe void ClearPlmnsIdentified(PLMNsIdentified *t)
     {
         *(int*)t = 0;
-        afv((std.NetworkInfoVector*)((nint)t + 4));
+        InitNetworkInfoVector((std.NetworkInfoVector*)((nint)t + 4));
     }
 
 
@@ -453,7 +453,7 @@ internal partial class Module1
         {
             if (GetMaxVectorSize(t) < _Capacity)
             {
-                agm();
+                ThrowVectorTooLong();
             }
             else
             {
@@ -483,7 +483,7 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo* UninitFillNetworkInfo(std.NetworkInfoVector *t, CAcGSMNetworkInfo *_Ptr, uint _Count, CAcGSMNetworkInfo *_Val)
     {
-        ahb(_Ptr, _Count, _Val, (std.NativeReference*)t);
+        UninitFillNetworkInfoRange(_Ptr, _Count, _Val, (std.NativeReference*)t);
         CAcGSMNetworkInfo* @as = (CAcGSMNetworkInfo*)((nint)_Ptr + (int)(_Count * 56u));
         return @as;
     }
@@ -508,7 +508,7 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo *GetIteratorValue(std.NetworkInfoIterator *t)
     {
-        CAcGSMNetworkInfo *@as = ags((std.VectorIterator*)t);
+        CAcGSMNetworkInfo *@as = GetVectorIteratorValue((std.VectorIterator*)t);
         return @as;
     }
 
@@ -520,7 +520,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyNetworkInfoRange(std.NetworkInfoVector* t, CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last)
     {
-        ahc(_First, _Last, (std.NativeReference*)t);
+        DestroyNetworkInfoElements(_First, _Last, (std.NativeReference*)t);
     }
 
     internal static unsafe void DeallocateNetworkInfo(std.NativeReference*t, CAcGSMNetworkInfo* _Ptr, uint _1)
@@ -530,7 +530,7 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo *AllocateNetworkInfoBlock(std.NativeReference *t, uint _Count)
     {
-        CAcGSMNetworkInfo *@as = ahg(_Count, default(uint));
+        CAcGSMNetworkInfo *@as = AllocateRawNetworkInfo(_Count, default(uint));
         return @as;
     }
 
@@ -543,7 +543,7 @@ internal partial class Module1
 
     internal static unsafe std.NetworkInfoIterator *AdvanceNetworkInfoIterator(std.NetworkInfoIterator *t, int _Off)
     {
-        agw((std.VectorIterator*)t, _Off);
+        AdvanceVectorIterator((std.VectorIterator*)t, _Off);
         std.NetworkInfoIterator* @as = t;
         return @as;
     }
@@ -633,7 +633,7 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo *UninitCopyNetworkInfo(std.NetworkInfoVector *t, CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Ptr)
     {
-        CAcGSMNetworkInfo *@as = ahm(_First, _Last, _Ptr, (std.NativeReference*)t);
+        CAcGSMNetworkInfo *@as = UninitCopyNetworkInfoRange(_First, _Last, _Ptr, (std.NativeReference*)t);
         return @as;
     }
 
@@ -655,7 +655,7 @@ internal partial class Module1
         return by;
     }
 
-    internal static unsafe void CopyNetworkInfoRange(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, std.NativeReference *_Al, std._Nonscalar_ptr_iterator_tag _1)
+    internal static unsafe void DestroyNetworkInfoElements(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, std.NativeReference *_Al, std._Nonscalar_ptr_iterator_tag _1)
     {
         while ((nint)_First != (nint)_Last)
         {
@@ -684,7 +684,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructNetworkInfo(std.NativeReference* t, CAcGSMNetworkInfo* _Ptr, CAcGSMNetworkInfo* _Val)
     {
-        ahv(_Ptr, _Val);
+        CopyConstructNetworkInfo(_Ptr, _Val);
     }
 
     internal static unsafe void DestroyNetworkInfo(std.NativeReference* t, CAcGSMNetworkInfo* _Ptr)
@@ -712,7 +712,7 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo *MoveRangeForward(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Dest, std.NativeReference *_Al, std._Undefined_move_tag _4, std._Range_checked_iterator_tag _5)
     {
-        CAcGSMNetworkInfo *t = ahy(_First, _Last, _Dest, _Al);
+        CAcGSMNetworkInfo *t = UninitMoveNetworkInfoRange(_First, _Last, _Dest, _Al);
         return t;
     }
 
@@ -1042,31 +1042,31 @@ internal partial class Module1
         return (delegate*<void*>)t.ToPointer();
     }
 
-    internal static unsafe void afv(std.NetworkInfoVector* t)
+    internal static unsafe void InitNetworkInfoVector(std.NetworkInfoVector* t)
     {
         *(int*)t = 0;
         AllocateNetworkInfoVector(t, 0u);
     }
 
-    internal static void agm()
+    internal static void ThrowVectorTooLong()
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe CAcGSMNetworkInfo* ahg(uint _Count, uint _1)
+    internal static unsafe CAcGSMNetworkInfo* AllocateRawNetworkInfo(uint _Count, uint _1)
     {
         CAcGSMNetworkInfo* t = (CAcGSMNetworkInfo*)@new(_Count * 56u);
         return t;
     }
 
-    internal static unsafe void ahv(CAcGSMNetworkInfo* _Ptr, CAcGSMNetworkInfo* _Val)
+    internal static unsafe void CopyConstructNetworkInfo(CAcGSMNetworkInfo* _Ptr, CAcGSMNetworkInfo* _Val)
     {
         CAcGSMNetworkInfo* t = (CAcGSMNetworkInfo*)@new(56u, _Ptr);
         ConstructNativeValue((std.NativeValue28*)t, (std.NativeValue28*)_Val);
         System.Buffer.MemoryCopy((void*)((nint)_Val + 28), (void*)((nint)t + 28), 28, 28);
     }
 
-    internal static unsafe void ahb(CAcGSMNetworkInfo* _First, uint _Count, CAcGSMNetworkInfo* _Val, std.NativeReference* _Al)
+    internal static unsafe void UninitFillNetworkInfoRange(CAcGSMNetworkInfo* _First, uint _Count, CAcGSMNetworkInfo* _Val, std.NativeReference* _Al)
     {
         while (_Count != 0u)
         {
@@ -1076,7 +1076,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe CAcGSMNetworkInfo* ahm(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, CAcGSMNetworkInfo* _Dest, std.NativeReference* _Al)
+    internal static unsafe CAcGSMNetworkInfo* UninitCopyNetworkInfoRange(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, CAcGSMNetworkInfo* _Dest, std.NativeReference* _Al)
     {
         while ((nint)_First != (nint)_Last)
         {
@@ -1088,23 +1088,23 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe CAcGSMNetworkInfo* ahy(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, CAcGSMNetworkInfo* _Dest, std.NativeReference* _Al)
+    internal static unsafe CAcGSMNetworkInfo* UninitMoveNetworkInfoRange(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, CAcGSMNetworkInfo* _Dest, std.NativeReference* _Al)
     {
-        return ahm(_First, _Last, _Dest, _Al);
+        return UninitCopyNetworkInfoRange(_First, _Last, _Dest, _Al);
     }
 
-    internal static unsafe void ahc(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, std.NativeReference* _Al)
+    internal static unsafe void DestroyNetworkInfoElements(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, std.NativeReference* _Al)
     {
-        CopyNetworkInfoRange(_First, _Last, _Al, SelectIteratorTag(&_First, &_Last));
+        DestroyNetworkInfoElements(_First, _Last, _Al, SelectIteratorTag(&_First, &_Last));
     }
 
-    internal static unsafe CAcGSMNetworkInfo* ags(std.VectorIterator* t)
+    internal static unsafe CAcGSMNetworkInfo* GetVectorIteratorValue(std.VectorIterator* t)
     {
         CAcGSMNetworkInfo* @as = (CAcGSMNetworkInfo*)*(int*)((nint)t + 4);
         return @as;
     }
 
-    internal static unsafe std.VectorIterator* agw(std.VectorIterator* t, int _Off)
+    internal static unsafe std.VectorIterator* AdvanceVectorIterator(std.VectorIterator* t, int _Off)
     {
         *(int*)((nint)t + 4) += _Off * 56;
         return t;
