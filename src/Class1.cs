@@ -790,9 +790,9 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool ShouldRunExitHandlers()
+    internal static bool NeedsProcessInitialization()
     {
-        return ((aig() && !aaj) || aih() && !aal && __native_startup_state == 0) ? true : false;
+        return ((HasPerProcessPart() && !perProcessInitialized) || HasNativePart() && !nativeInitialized && __native_startup_state == 0) ? true : false;
     }
 
     internal static void ResetExitCount()
@@ -830,10 +830,10 @@ internal partial class Module1
         initState = (b.Progress.State)0;
     }
 
-    internal static unsafe void ReportInitFailure(b.LanguageSupport* t)
+    internal static unsafe void InitializeDefaultDomain(b.LanguageSupport* t)
     {
         SetHandleTarget((HandleRef*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        aij();
+        InitializeProcessParts();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -855,11 +855,11 @@ internal partial class Module1
     {
         if ((exitHandlerCount != 0) && System.Threading.Interlocked.Exchange(ref exitSignaled, 1) == 0)
         {
-            bool wtf = System.Threading.Interlocked.Decrement(ref aam) == 0;
+            bool lastDomain = System.Threading.Interlocked.Decrement(ref initializedDomains) == 0;
             CallAppExitCallback();
-            if (wtf)
+            if (lastDomain)
             {
-                aja();
+                UninitializeDefaultDomain();
             }
         }
     }
@@ -867,14 +867,14 @@ internal partial class Module1
     internal static unsafe int RunExitCleanup(void* cookie)
     {
         _exit_callback();
-        aaj = false;
-        if (aap)
+        perProcessInitialized = false;
+        if (nativeInitializedByModule)
         {
             _cexit();
             __native_startup_state = (__enative_startup_state)0;
-            aap = false;
+            nativeInitializedByModule = false;
         }
-        aal = false;
+        nativeInitialized = false;
         return 0;
     }
 
@@ -884,11 +884,11 @@ internal partial class Module1
     {
         try
         {
-            bool flag = System.Threading.Interlocked.Decrement(ref aam) == 0;
+            bool flag = System.Threading.Interlocked.Decrement(ref initializedDomains) == 0;
             CallAppExitCallback();
             if (flag)
             {
-                aja();
+                UninitializeDefaultDomain();
             }
         }
         catch (Exception ex)
@@ -910,10 +910,10 @@ internal partial class Module1
             try { }
             finally
             {
-                System.Threading.Interlocked.Increment(ref aam);
+                System.Threading.Interlocked.Increment(ref initializedDomains);
                 flag = true;
             }
-            aix(t);
+            InitializeLanguageSupport(t);
         }
         catch (Exception ex)
         {
@@ -971,18 +971,18 @@ internal partial class Module1
 
     internal static unsafe void RegisterAtexit()
     {
-        _atexit_m_appdomain((delegate*<void>)(&ajo));
+        _atexit_m_appdomain((delegate*<void>)(&DestroyAtlReleaseManagedClassFactories));
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool EnsureExitList()
     {
-        if (!ajm())
+        if (!ExitListLockExists())
         {
-            ajl();
+            CreateExitListLock();
         }
-        return ajm();
+        return ExitListLockExists();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -993,9 +993,9 @@ internal partial class Module1
         if (EnsureExitList() == by)
         {
             System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(32 * sizeof(void*));
-            aax = (void**)t.ToPointer();
-            aaw = aax;
-            aav = 32u;
+            __onexitbegin_m = (void**)t.ToPointer();
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32u;
             @as = 1;
         }
         return @as;
@@ -1112,18 +1112,18 @@ internal partial class Module1
 
     // This mixed module has both a per-process part and a native part to initialise.
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool aig()
+    internal static bool HasPerProcessPart()
     {
         return true;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool aih()
+    internal static bool HasNativePart()
     {
         return true;
     }
 
-    internal static unsafe void aix(b.LanguageSupport* t)
+    internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* t)
     {
         ResetExitCount();
         ResetExitSignal();
@@ -1132,9 +1132,9 @@ internal partial class Module1
         ResetUnloadState();
         ResetStartupState();
         ResetInitState();
-        if (ShouldRunExitHandlers())
+        if (NeedsProcessInitialization())
         {
-            ReportInitFailure(t);
+            InitializeDefaultDomain(t);
         }
         _initatexit_m();
         _initatexit_app_domain();
@@ -1143,22 +1143,22 @@ internal partial class Module1
         RegisterUnloadHandler(t);
     }
 
-    internal static void aij()
+    internal static void InitializeProcessParts()
     {
-        if (aih() && !aal && __native_startup_state == 0)
+        if (HasNativePart() && !nativeInitialized && __native_startup_state == 0)
         {
             __native_startup_state = __enative_startup_state.__initialized;
-            aap = true;
-            aal = true;
+            nativeInitializedByModule = true;
+            nativeInitialized = true;
         }
-        if (aig() && !aaj)
+        if (HasPerProcessPart() && !perProcessInitialized)
         {
-            aaj = true;
+            perProcessInitialized = true;
         }
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ajm()
+    internal static unsafe bool ExitListLockExists()
     {
         fixed (b.HandleSlot* t = &moduleHandleSlot)
         {
@@ -1166,7 +1166,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ajl()
+    internal static unsafe void CreateExitListLock()
     {
         fixed (b.HandleSlot* t = &moduleHandleSlot)
         {
@@ -1189,7 +1189,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe void ajo()
+    internal static unsafe void DestroyAtlReleaseManagedClassFactories()
     {
         fixed (ATL.CAtlReleaseManagedClassFactories* t = &_AtlReleaseManagedClassFactories)
         {
@@ -1204,7 +1204,7 @@ internal partial class Module1
 
     internal static unsafe void _exit_callback()
     {
-        RunExitList(ref aax, ref aaw);
+        RunExitList(ref __onexitbegin_m, ref __onexitend_m);
     }
 
     // Takes an exit list off its fields, runs it newest first and frees it.
@@ -1224,7 +1224,7 @@ internal partial class Module1
         System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)t);
     }
 
-    internal static unsafe void aja()
+    internal static unsafe void UninitializeDefaultDomain()
     {
         RunExitCleanup(null);
     }

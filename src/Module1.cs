@@ -42,16 +42,16 @@ internal partial class Module1
     internal static unsafe void** __onexitend_app_domain;
 
     [FixedAddressValueType]
-    internal static int aam;
+    internal static int initializedDomains;
 
     [FixedAddressValueType]
-    internal static bool aaj;
+    internal static bool perProcessInitialized;
 
     [FixedAddressValueType]
-    internal static bool aal;
+    internal static bool nativeInitialized;
 
     [FixedAddressValueType]
-    internal static bool aap;
+    internal static bool nativeInitializedByModule;
 
     [FixedAddressValueType]
     internal static __enative_startup_state __native_startup_state;
@@ -63,13 +63,13 @@ internal partial class Module1
     internal static uint __native_vcclrit_reason = uint.MaxValue;
 
     [FixedAddressValueType]
-    internal static unsafe void** aax;
+    internal static unsafe void** __onexitbegin_m;
 
     [FixedAddressValueType]
-    internal static unsafe void** aaw;
+    internal static unsafe void** __onexitend_m;
 
     [FixedAddressValueType]
-    internal static uint aav;
+    internal static uint __exit_list_size_m;
 
     [FixedAddressValueType]
     internal static ATL.CAtlReleaseManagedClassFactories _AtlReleaseManagedClassFactories;

@@ -26,10 +26,10 @@ public unsafe class LifetimeTests
     {
         Module1.fnCalroBex();
         Assert.Equal(1, Module1.exitHandlerCount);
-        Assert.Equal(1, Module1.aam);
-        Assert.True(Module1.aax != null);
+        Assert.Equal(1, Module1.initializedDomains);
+        Assert.True(Module1.__onexitbegin_m != null);
         Assert.True(Module1.__onexitbegin_app_domain != null);
-        Assert.True(*Module1.__onexitbegin_app_domain == (void*)(delegate*<void>)&Module1.ajo);
+        Assert.True(*Module1.__onexitbegin_app_domain == (void*)(delegate*<void>)&Module1.DestroyAtlReleaseManagedClassFactories);
     }
 
     [Fact]
@@ -40,13 +40,13 @@ public unsafe class LifetimeTests
         for (int i = 0; i < 40; i++)
             Module1._atexit_m_appdomain(&Middle);
         Module1._atexit_m_appdomain(&Last);
-        *Module1.aaw = (void*)(delegate*<void>)&PerProcess;
-        Module1.aaw++;
+        *Module1.__onexitend_m = (void*)(delegate*<void>)&PerProcess;
+        Module1.__onexitend_m++;
 
         Module1.OnAppDomainUnload(null, EventArgs.Empty);
         var expected = new[] { "last" }.Concat(Enumerable.Repeat("middle", 40)).Concat(new[] { "first", "per-process" });
         Assert.Equal(expected, ran);
-        Assert.False(Module1.aap);
+        Assert.False(Module1.nativeInitializedByModule);
         Assert.Equal((__enative_startup_state)0, Module1.__native_startup_state);
 
         Module1.OnAppDomainUnload(null, EventArgs.Empty);
@@ -57,17 +57,17 @@ public unsafe class LifetimeTests
     public void Step3_InitFailureUndoesTheStartAsTheLastDomain()
     {
         Module1.StartModule();
-        Assert.True(Module1.aap);
+        Assert.True(Module1.nativeInitializedByModule);
         ran.Clear();
         Module1._atexit_m_appdomain(&First);
-        *Module1.aaw = (void*)(delegate*<void>)&PerProcess;
-        Module1.aaw++;
+        *Module1.__onexitend_m = (void*)(delegate*<void>)&PerProcess;
+        Module1.__onexitend_m++;
 
         b.LanguageSupport support;
         Module1.FinishInitFailure(&support, new Exception());
         Assert.Equal(new[] { "first", "per-process" }, ran);
-        Assert.Equal(0, Module1.aam);
-        Assert.False(Module1.aal || Module1.aap);
+        Assert.Equal(0, Module1.initializedDomains);
+        Assert.False(Module1.nativeInitialized || Module1.nativeInitializedByModule);
 
         Module1.StartModule();
     }
