@@ -812,32 +812,32 @@ internal partial class Module1
 
     internal static void ResetRegisterState()
     {
-        registerState = (b.Progress.State)0;
+        registerState = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetUnloadState()
     {
-        unloadState = (b.Progress.State)0;
+        unloadState = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetStartupState()
     {
-        startupState = (b.Progress.State)0;
+        startupState = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetInitState()
     {
-        initState = (b.Progress.State)0;
+        initState = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
-    internal static unsafe void InitializeDefaultDomain(b.LanguageSupport* t)
+    internal static unsafe void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* t)
     {
         SetHandleTarget((HandleRef*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeProcessParts();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void RegisterUnloadHandler(b.LanguageSupport* t)
+    internal static unsafe void RegisterUnloadHandler(CrtImplementationDetails.LanguageSupport* t)
     {
         SetHandleTarget((HandleRef*)t, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUnloadEvent(new EventHandler(OnAppDomainUnload));
@@ -880,7 +880,7 @@ internal partial class Module1
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FinishInitFailure(b.LanguageSupport* t, Exception innerException)
+    internal static unsafe void FinishInitFailure(CrtImplementationDetails.LanguageSupport* t, Exception innerException)
     {
         try
         {
@@ -899,7 +899,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal static unsafe void InitializeModule(b.LanguageSupport* t)
+    internal static unsafe void InitializeModule(CrtImplementationDetails.LanguageSupport* t)
     {
         bool flag = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
@@ -925,13 +925,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe b.LanguageSupport* AllocateHandle(b.LanguageSupport* t)
+    internal static unsafe CrtImplementationDetails.LanguageSupport* AllocateHandle(CrtImplementationDetails.LanguageSupport* t)
     {
         AllocGcHandle((HandleRef*)t);
         return t;
     }
 
-    internal static unsafe void FreeHandle(b.LanguageSupport* t)
+    internal static unsafe void FreeHandle(CrtImplementationDetails.LanguageSupport* t)
     {
         FreeGcHandle((HandleRef*)t);
     }
@@ -1016,7 +1016,7 @@ internal partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe System.ValueType GetHandleValue(b.HandleSlot* t)
+    internal static unsafe System.ValueType GetHandleValue(CrtImplementationDetails.HandleSlot* t)
     {
         uint @as = (uint)(*(int*)t);
         if (@as != 0u)
@@ -1030,7 +1030,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static System.ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -1123,7 +1123,7 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* t)
+    internal static unsafe void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* t)
     {
         ResetExitCount();
         ResetExitSignal();
@@ -1160,7 +1160,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ExitListLockExists()
     {
-        fixed (b.HandleSlot* t = &moduleHandleSlot)
+        fixed (CrtImplementationDetails.HandleSlot* t = &moduleHandleSlot)
         {
             return GetHandleValue(t) != null;
         }
@@ -1168,7 +1168,7 @@ internal partial class Module1
 
     internal static unsafe void CreateExitListLock()
     {
-        fixed (b.HandleSlot* t = &moduleHandleSlot)
+        fixed (CrtImplementationDetails.HandleSlot* t = &moduleHandleSlot)
         {
             *(int*)t = (int)System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(new object()));
         }
@@ -1233,7 +1233,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.ModuleInitializer]
     internal static unsafe void StartModule()
     {
-        b.LanguageSupport t;
+        CrtImplementationDetails.LanguageSupport t;
         AllocateHandle(&t);
         try
         {

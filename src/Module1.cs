@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using System.Security;
-using b;
+using CrtImplementationDetails;
 
 internal partial class Module1
 {
@@ -11,28 +11,28 @@ internal partial class Module1
     internal static int exitSignaled;
 
     [FixedAddressValueType]
-    internal static b.Progress.State initState;
+    internal static CrtImplementationDetails.Progress.State initState;
 
     [FixedAddressValueType]
     internal static bool loaderLocked;
 
     [FixedAddressValueType]
-    internal static b.Progress.State unloadState;
+    internal static CrtImplementationDetails.Progress.State unloadState;
 
     [FixedAddressValueType]
     internal static int exitHandlerCount;
 
     [FixedAddressValueType]
-    internal static b.Progress.State registerState;
+    internal static CrtImplementationDetails.Progress.State registerState;
 
     [FixedAddressValueType]
-    internal static b.Progress.State startupState;
+    internal static CrtImplementationDetails.Progress.State startupState;
 
     [FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
 
     [FixedAddressValueType]
-    internal static b.HandleSlot moduleHandleSlot;
+    internal static CrtImplementationDetails.HandleSlot moduleHandleSlot;
 
     // The exit lists hold function pointers as void*: Mono cannot compile code that names a pointer to a function pointer.
     [FixedAddressValueType]

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-namespace b
+namespace CrtImplementationDetails
 {
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 4)]

@@ -63,7 +63,7 @@ public unsafe class LifetimeTests
         *Module1.__onexitend_m = (void*)(delegate*<void>)&PerProcess;
         Module1.__onexitend_m++;
 
-        b.LanguageSupport support;
+        CrtImplementationDetails.LanguageSupport support;
         Module1.FinishInitFailure(&support, new Exception());
         Assert.Equal(new[] { "first", "per-process" }, ran);
         Assert.Equal(0, Module1.initializedDomains);
