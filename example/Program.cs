@@ -12,7 +12,7 @@ unsafe class Program
         Module1.InitGsmNetworkInfo(&found);
         Module1.InitGsmNetworkInfo(&received);
         fixed (char* name = "Telia FI")
-            Module1.AssignNativeValue((std.NativeValue28*)&found, (ushort*)name);
+            Module1.AssignWideString((std.WideString*)&found, (ushort*)name);
         int* numbers = (int*)((byte*)&found + 28);
         for (int i = 0; i < 7; i++)
             numbers[i] = i + 1;
@@ -20,7 +20,7 @@ unsafe class Program
         CAcByteStream stream = default;
         Module1.WriteGsmNetworkInfo(&stream, &found);
         Module1.ReadGsmNetworkInfo(&stream, &received);
-        Console.Write("network: " + new string((char*)Module1.GetNativeValueText((std.NativeValue28*)&received)));
+        Console.Write("network: " + new string((char*)Module1.GetWideStringText((std.WideString*)&received)));
         for (int i = 0; i < 7; i++)
             Console.Write(" " + *(int*)((byte*)&received + 28 + 4 * i));
         Console.WriteLine();

@@ -34,10 +34,10 @@ internal partial class Module1
     internal static unsafe CAcByteStream* ReadProfileDetails(CAcByteStream* robjByteStream, CAcGSMProfileDet* rprfData)
     {
         ReadFromStream(robjByteStream, (uint*)rprfData);
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 4));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 32));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 60));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 88));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)rprfData + 4));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)rprfData + 32));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)rprfData + 60));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)rprfData + 88));
         ReadFromStream(robjByteStream, (int*)((nint)rprfData + 116));
         ReadFromStream(robjByteStream, (int*)((nint)rprfData + 120));
         ReadFromStream(robjByteStream, (int*)((nint)rprfData + 124));
@@ -47,10 +47,10 @@ internal partial class Module1
     internal static unsafe CAcByteStream* WriteProfileDetails(CAcByteStream* robjByteStream, CAcGSMProfileDet* rprfData)
     {
         WriteToStream(robjByteStream, (uint*)rprfData);
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 4));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 32));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 60));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)rprfData + 88));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)rprfData + 4));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)rprfData + 32));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)rprfData + 60));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)rprfData + 88));
         WriteToStream(robjByteStream, (int*)((nint)rprfData + 116));
         WriteToStream(robjByteStream, (int*)((nint)rprfData + 120));
         WriteToStream(robjByteStream, (int*)((nint)rprfData + 124));
@@ -62,27 +62,27 @@ internal partial class Module1
         WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 284));
         WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 280));
         WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 288));
-        WriteToStream(robjByteStream, (std.NativeValue28*)robjAdptInfo);
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 168));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 56));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 28));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 84));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 252));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 224));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 140));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 112));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 196));
+        WriteToStream(robjByteStream, (std.WideString*)robjAdptInfo);
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 168));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 56));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 28));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 84));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 252));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 224));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 140));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 112));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 196));
         WriteToStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 294));
         WriteToStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 292));
         WriteToStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 296));
         WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 300));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 304));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 304));
         WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 332));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 336));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 364));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 336));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 364));
         WriteToStream(robjByteStream, (uint*)((nint)robjAdptInfo + 420));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 424));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 392));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 424));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 392));
         return robjByteStream;
     }
 
@@ -91,27 +91,27 @@ internal partial class Module1
         ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 284));
         ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 280));
         ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 288));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)robjAdptInfo);
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 168));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 56));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 28));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 84));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 252));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 224));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 140));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 112));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 196));
+        ReadFromStream(robjByteStream, (std.WideString*)robjAdptInfo);
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 168));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 56));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 28));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 84));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 252));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 224));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 140));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 112));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 196));
         ReadFromStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 294));
         ReadFromStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 292));
         ReadFromStream(robjByteStream, (ushort*)((nint)robjAdptInfo + 296));
         ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 300));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 304));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 304));
         ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 332));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 336));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 364));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 336));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 364));
         ReadFromStream(robjByteStream, (uint*)((nint)robjAdptInfo + 420));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 424));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjAdptInfo + 392));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 424));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjAdptInfo + 392));
         return robjByteStream;
     }
 
@@ -130,8 +130,8 @@ internal partial class Module1
         WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 48));
         WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 44));
         WriteToStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 40));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjWanConnStatus + 52));
-        WriteToStream(robjByteStream, (std.NativeValue28*)((nint)robjWanConnStatus + 80));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjWanConnStatus + 52));
+        WriteToStream(robjByteStream, (std.WideString*)((nint)robjWanConnStatus + 80));
         return robjByteStream;
     }
 
@@ -150,8 +150,8 @@ internal partial class Module1
         ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 48));
         ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 44));
         ReadFromStream(robjByteStream, (uint*)((nint)robjWanConnStatus + 40));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjWanConnStatus + 52));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)((nint)robjWanConnStatus + 80));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjWanConnStatus + 52));
+        ReadFromStream(robjByteStream, (std.WideString*)((nint)robjWanConnStatus + 80));
         return robjByteStream;
     }
 
@@ -164,7 +164,7 @@ internal partial class Module1
         WriteToStream(robjByteStream, (uint*)((nint)robjGsmInfo + 40));
         WriteToStream(robjByteStream, (uint*)((nint)robjGsmInfo + 44));
         WriteToStream(robjByteStream, (uint*)((nint)robjGsmInfo + 52));
-        WriteToStream(robjByteStream, (std.NativeValue28*)robjGsmInfo);
+        WriteToStream(robjByteStream, (std.WideString*)robjGsmInfo);
         return robjByteStream;
     }
 
@@ -177,7 +177,7 @@ internal partial class Module1
         ReadFromStream(robjByteStream, (uint*)((nint)robjGsmInfo + 40));
         ReadFromStream(robjByteStream, (uint*)((nint)robjGsmInfo + 44));
         ReadFromStream(robjByteStream, (uint*)((nint)robjGsmInfo + 52));
-        ReadFromStream(robjByteStream, (std.NativeValue28*)robjGsmInfo);
+        ReadFromStream(robjByteStream, (std.WideString*)robjGsmInfo);
         return robjByteStream;
     }
 
@@ -333,13 +333,13 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo* InitGsmNetworkInfo(CAcGSMNetworkInfo* t)
     {
-        ConstructNativeValue((std.NativeValue28*)t);
+        ConstructWideString((std.WideString*)t);
         return t;
     }
 
     internal static unsafe void DestroyGsmNetworkInfo( CAcGSMNetworkInfo* t)
     {
-        DestroyNativeValue((std.NativeValue28*)t);
+        DestroyWideString((std.WideString*)t);
     }
 
     internal static unsafe void ConvertACtoSonyRadioMode(__AC_WAN_SERVICE_TYPE eAcWanMode, F3507gAPI.RadioMode* reRadiomode)
@@ -377,7 +377,7 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo* CopyGsmNetworkInfo(CAcGSMNetworkInfo *t, CAcGSMNetworkInfo *@as)
     {
-        AssignNativeValue((std.NativeValue28*)t, (std.NativeValue28*)@as);
+        AssignWideString((std.WideString*)t, (std.WideString*)@as);
         *(int*)((nint)t + 28) = *(int*)((nint)@as + 28);
         *(int*)((nint)t + 32) = *(int*)((nint)@as + 32);
         *(int*)((nint)t + 36) = *(int*)((nint)@as + 36);
@@ -1062,7 +1062,7 @@ internal partial class Module1
     internal static unsafe void CopyConstructNetworkInfo(CAcGSMNetworkInfo* _Ptr, CAcGSMNetworkInfo* _Val)
     {
         CAcGSMNetworkInfo* t = (CAcGSMNetworkInfo*)@new(56u, _Ptr);
-        ConstructNativeValue((std.NativeValue28*)t, (std.NativeValue28*)_Val);
+        ConstructWideString((std.WideString*)t, (std.WideString*)_Val);
         System.Buffer.MemoryCopy((void*)((nint)_Val + 28), (void*)((nint)t + 28), 28, 28);
     }
 

@@ -103,52 +103,52 @@ internal partial class Module1
     [DllImport("msvcp90.dll", EntryPoint = "??0?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAE@XZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern std.NativeValue28* ConstructNativeValue(std.NativeValue28* p0);
+    public static unsafe extern std.WideString* ConstructWideString(std.WideString* p0);
 
     [DllImport("msvcp90.dll", EntryPoint = "??0?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAE@ABV01@@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern std.NativeValue28* ConstructNativeValue(std.NativeValue28* p0, std.NativeValue28* p1);
+    public static unsafe extern std.WideString* ConstructWideString(std.WideString* p0, std.WideString* p1);
 
     [DllImport("msvcp90.dll", EntryPoint = "??0?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAE@PBG@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern std.NativeValue28* ConstructNativeValue(std.NativeValue28* p0, ushort* p1);
+    public static unsafe extern std.WideString* ConstructWideString(std.WideString* p0, ushort* p1);
 
     [DllImport("msvcp90.dll", EntryPoint = "??1?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAE@XZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern void DestroyNativeValue(std.NativeValue28* p0);
+    public static unsafe extern void DestroyWideString(std.WideString* p0);
 
     [DllImport("msvcp90.dll", EntryPoint = "??4?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAEAAV01@ABV01@@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern std.NativeValue28* AssignNativeValue(std.NativeValue28* p0, std.NativeValue28* p1);
+    public static unsafe extern std.WideString* AssignWideString(std.WideString* p0, std.WideString* p1);
 
     [DllImport("msvcp90.dll", EntryPoint = "??4?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAEAAV01@PBG@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern std.NativeValue28* AssignNativeValue(std.NativeValue28* p0, ushort* p1);
+    public static unsafe extern std.WideString* AssignWideString(std.WideString* p0, ushort* p1);
 
     [DllImport("msvcp90.dll", EntryPoint = "??Y?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAEAAV01@ABV01@@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern std.NativeValue28* AppendNativeValue(std.NativeValue28* p0, std.NativeValue28* p1);
+    public static unsafe extern std.WideString* AppendWideString(std.WideString* p0, std.WideString* p1);
 
     [DllImport("msvcp90.dll", EntryPoint = "??Y?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAEAAV01@PBG@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern std.NativeValue28* AppendNativeValue(std.NativeValue28* p0, ushort* p1);
+    public static unsafe extern std.WideString* AppendWideString(std.WideString* p0, ushort* p1);
 
     [DllImport("msvcp90.dll", EntryPoint = "?c_str@?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QBEPBGXZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern ushort* GetNativeValueText(std.NativeValue28* p0);
+    public static unsafe extern ushort* GetWideStringText(std.WideString* p0);
 
     [DllImport("msvcp90.dll", EntryPoint = "?length@?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QBEIXZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern uint GetNativeValueLength(std.NativeValue28* p0);
+    public static unsafe extern uint GetWideStringLength(std.WideString* p0);
 
     [DllImport("kernel32.dll", EntryPoint = "lstrcpyW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -188,7 +188,7 @@ internal partial class Module1
     [DllImport("AcHost.dll", EntryPoint = "??5CAcByteStream@@QAEAAV0@AAV?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@@@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern CAcByteStream* ReadFromStream(CAcByteStream* p0, std.NativeValue28* p1);
+    public static unsafe extern CAcByteStream* ReadFromStream(CAcByteStream* p0, std.WideString* p1);
 
     [DllImport("AcHost.dll", EntryPoint = "??5CAcByteStream@@QAEAAV0@AAK@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -208,7 +208,7 @@ internal partial class Module1
     [DllImport("AcHost.dll", EntryPoint = "??6CAcByteStream@@QAEAAV0@ABV?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@@@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe extern CAcByteStream* WriteToStream(CAcByteStream* p0, std.NativeValue28* p1);
+    public static unsafe extern CAcByteStream* WriteToStream(CAcByteStream* p0, std.WideString* p1);
 
     [DllImport("AcHost.dll", EntryPoint = "??6CAcByteStream@@QAEAAV0@ABK@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

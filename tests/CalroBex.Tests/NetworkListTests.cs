@@ -69,12 +69,12 @@ public unsafe class NetworkListTests
     {
         CAcGSMNetworkInfo source = Network("Telia", 7), target;
         Module1.InitGsmNetworkInfo(&target);
-        Assert.Equal(0u, Module1.GetNativeValueLength((std.NativeValue28*)&target));
+        Assert.Equal(0u, Module1.GetWideStringLength((std.WideString*)&target));
         for (int offset = 32; offset < 56; offset += 4)
             *(int*)((byte*)&source + offset) = offset;
         Module1.CopyGsmNetworkInfo(&target, &source);
         fixed (char* text = "Elisa")
-            Module1.AssignNativeValue((std.NativeValue28*)&source, (ushort*)text);
+            Module1.AssignWideString((std.WideString*)&source, (ushort*)text);
         Assert.Equal("Telia 7", Describe(&target));
         for (int offset = 32; offset < 56; offset += 4)
             Assert.Equal(offset, *(int*)((byte*)&target + offset));
@@ -86,13 +86,13 @@ public unsafe class NetworkListTests
     {
         CAcGSMNetworkInfo network = default;
         fixed (char* text = name)
-            Module1.ConstructNativeValue((std.NativeValue28*)&network, (ushort*)text);
+            Module1.ConstructWideString((std.WideString*)&network, (ushort*)text);
         *(int*)((byte*)&network + 28) = id;
         return network;
     }
 
     static string Describe(CAcGSMNetworkInfo* network) =>
-        new string((char*)Module1.GetNativeValueText((std.NativeValue28*)network)) + " " + *(int*)((byte*)network + 28);
+        new string((char*)Module1.GetWideStringText((std.WideString*)network)) + " " + *(int*)((byte*)network + 28);
 
     static string[] Describe(CAcGSMNetworkInfo* first, int count) =>
         Enumerable.Range(0, count).Select(i => Describe(first + i)).ToArray();

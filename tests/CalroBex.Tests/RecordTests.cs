@@ -67,18 +67,18 @@ public unsafe class RecordTests
             *(ushort*)(record + offset) = (ushort)value++;
         foreach (int offset in layout.Strings)
             fixed (char* text = "field " + value++)
-                Module1.ConstructNativeValue((std.NativeValue28*)(record + offset), (ushort*)text);
+                Module1.ConstructWideString((std.WideString*)(record + offset), (ushort*)text);
     }
 
     static void Construct(Layout layout, byte* record)
     {
         foreach (int offset in layout.Strings)
-            Module1.ConstructNativeValue((std.NativeValue28*)(record + offset));
+            Module1.ConstructWideString((std.WideString*)(record + offset));
     }
 
     static string[] Fields(Layout layout, byte* record) =>
         layout.Ints.Select(o => (*(int*)(record + o)).ToString())
             .Concat(layout.Shorts.Select(o => (*(ushort*)(record + o)).ToString()))
-            .Concat(layout.Strings.Select(o => new string((char*)Module1.GetNativeValueText((std.NativeValue28*)(record + o)))))
+            .Concat(layout.Strings.Select(o => new string((char*)Module1.GetWideStringText((std.WideString*)(record + o)))))
             .ToArray();
 }

@@ -9,17 +9,17 @@ namespace std
     [DebugInfoInPDB]
     [MiscellaneousBits(64)]
     [StructLayout(LayoutKind.Sequential, Size = 28)]
-    internal struct NativeValue28
+    internal struct WideString
     {
         [SpecialName]
-        public unsafe static void CopyFrom(NativeValue28* target, NativeValue28* source)
+        public unsafe static void CopyFrom(WideString* target, WideString* source)
         {
-            Module1.ConstructNativeValue(target, source);
+            Module1.ConstructWideString(target, source);
         }
         [SpecialName]
-        public unsafe static void Destroy(NativeValue28* target)
+        public unsafe static void Destroy(WideString* target)
         {
-            Module1.DestroyNativeValue(target);
+            Module1.DestroyWideString(target);
         }
     }
 }
