@@ -457,7 +457,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((nint)t + 4) = (int)AllocateNetworkInfoBlock((std.NativeReference*)t, _Capacity);
+                *(int*)((nint)t + 4) = (int)AllocateNetworkInfoBlock((std.NetworkInfoAllocator*)t, _Capacity);
                 *(int*)((nint)t + 8) = *(int*)((nint)t + 4);
                 *(int*)((nint)t + 12) = *(int*)((nint)t + 4) + (int)_Capacity * 56;
             }
@@ -473,7 +473,7 @@ internal partial class Module1
         if (*(int*)((nint)t + 4) != 0)
         {
             DestroyNetworkInfoRange(t, (CAcGSMNetworkInfo*)*(int*)((nint)t + 4), (CAcGSMNetworkInfo*)*(int*)((nint)t + 8));
-            DeallocateNetworkInfo((std.NativeReference*)t, (CAcGSMNetworkInfo*)*(int*)((nint)t + 4), (uint)((*(int*)((nint)t + 12) - *(int*)((nint)t + 4)) / 56));
+            DeallocateNetworkInfo((std.NetworkInfoAllocator*)t, (CAcGSMNetworkInfo*)*(int*)((nint)t + 4), (uint)((*(int*)((nint)t + 12) - *(int*)((nint)t + 4)) / 56));
         }
 
         *(int*)((nint)t + 4) = 0;
@@ -483,24 +483,24 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo* UninitFillNetworkInfo(std.NetworkInfoVector *t, CAcGSMNetworkInfo *_Ptr, uint _Count, CAcGSMNetworkInfo *_Val)
     {
-        UninitFillNetworkInfoRange(_Ptr, _Count, _Val, (std.NativeReference*)t);
+        UninitFillNetworkInfoRange(_Ptr, _Count, _Val, (std.NetworkInfoAllocator*)t);
         CAcGSMNetworkInfo* @as = (CAcGSMNetworkInfo*)((nint)_Ptr + (int)(_Count * 56u));
         return @as;
     }
 
-    internal static unsafe std.AllocatorHolder *InitAllocatorHolder(std.AllocatorHolder *t, std.NativeReference *_Al)
+    internal static unsafe std.AllocatorHolder *InitAllocatorHolder(std.AllocatorHolder *t, std.NetworkInfoAllocator *_Al)
     {
-        AssignAllocator((std.NativeReference*)t, _Al);
+        AssignAllocator((std.NetworkInfoAllocator*)t, _Al);
         return t;
     }
 
-    internal static unsafe std.NativeReference *GetAllocator(std.NativeReference *t)
+    internal static unsafe std.NetworkInfoAllocator *GetAllocator(std.NetworkInfoAllocator *t)
     {
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.NativeReference *AssignAllocator(std.NativeReference *t, std.NativeReference *@as)
+    internal static unsafe std.NetworkInfoAllocator *AssignAllocator(std.NetworkInfoAllocator *t, std.NetworkInfoAllocator *@as)
     {
         return t;
     }
@@ -514,21 +514,21 @@ internal partial class Module1
 
     internal static unsafe uint GetMaxVectorSize(std.NetworkInfoVector* t)
     {
-        uint @as = ComputeMaxElements((std.NativeReference*)t);
+        uint @as = ComputeMaxElements((std.NetworkInfoAllocator*)t);
         return @as;
     }
 
     internal static unsafe void DestroyNetworkInfoRange(std.NetworkInfoVector* t, CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last)
     {
-        DestroyNetworkInfoElements(_First, _Last, (std.NativeReference*)t);
+        DestroyNetworkInfoElements(_First, _Last, (std.NetworkInfoAllocator*)t);
     }
 
-    internal static unsafe void DeallocateNetworkInfo(std.NativeReference*t, CAcGSMNetworkInfo* _Ptr, uint _1)
+    internal static unsafe void DeallocateNetworkInfo(std.NetworkInfoAllocator*t, CAcGSMNetworkInfo* _Ptr, uint _1)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe CAcGSMNetworkInfo *AllocateNetworkInfoBlock(std.NativeReference *t, uint _Count)
+    internal static unsafe CAcGSMNetworkInfo *AllocateNetworkInfoBlock(std.NetworkInfoAllocator *t, uint _Count)
     {
         CAcGSMNetworkInfo *@as = AllocateRawNetworkInfo(_Count, default(uint));
         return @as;
@@ -571,7 +571,7 @@ internal partial class Module1
         return @as;
     }
 
-    internal static unsafe uint ComputeMaxElements(std.NativeReference *t)
+    internal static unsafe uint ComputeMaxElements(std.NetworkInfoAllocator *t)
     {
         uint @as = 76695844u;
         uint @do;
@@ -633,7 +633,7 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo *UninitCopyNetworkInfo(std.NetworkInfoVector *t, CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Ptr)
     {
-        CAcGSMNetworkInfo *@as = UninitCopyNetworkInfoRange(_First, _Last, _Ptr, (std.NativeReference*)t);
+        CAcGSMNetworkInfo *@as = UninitCopyNetworkInfoRange(_First, _Last, _Ptr, (std.NetworkInfoAllocator*)t);
         return @as;
     }
 
@@ -655,7 +655,7 @@ internal partial class Module1
         return by;
     }
 
-    internal static unsafe void DestroyNetworkInfoElements(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, std.NativeReference *_Al, std._Nonscalar_ptr_iterator_tag _1)
+    internal static unsafe void DestroyNetworkInfoElements(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, std.NetworkInfoAllocator *_Al, std._Nonscalar_ptr_iterator_tag _1)
     {
         while ((nint)_First != (nint)_Last)
         {
@@ -682,12 +682,12 @@ internal partial class Module1
         return @as;
     }
 
-    internal static unsafe void ConstructNetworkInfo(std.NativeReference* t, CAcGSMNetworkInfo* _Ptr, CAcGSMNetworkInfo* _Val)
+    internal static unsafe void ConstructNetworkInfo(std.NetworkInfoAllocator* t, CAcGSMNetworkInfo* _Ptr, CAcGSMNetworkInfo* _Val)
     {
         CopyConstructNetworkInfo(_Ptr, _Val);
     }
 
-    internal static unsafe void DestroyNetworkInfo(std.NativeReference* t, CAcGSMNetworkInfo* _Ptr)
+    internal static unsafe void DestroyNetworkInfo(std.NetworkInfoAllocator* t, CAcGSMNetworkInfo* _Ptr)
     {
         DestroySingleNetworkInfo(_Ptr);
     }
@@ -710,7 +710,7 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe CAcGSMNetworkInfo *MoveRangeForward(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Dest, std.NativeReference *_Al, std._Undefined_move_tag _4, std._Range_checked_iterator_tag _5)
+    internal static unsafe CAcGSMNetworkInfo *MoveRangeForward(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Dest, std.NetworkInfoAllocator *_Al, std._Undefined_move_tag _4, std._Range_checked_iterator_tag _5)
     {
         CAcGSMNetworkInfo *t = UninitMoveNetworkInfoRange(_First, _Last, _Dest, _Al);
         return t;
@@ -1066,7 +1066,7 @@ internal partial class Module1
         System.Buffer.MemoryCopy((void*)((nint)_Val + 28), (void*)((nint)t + 28), 28, 28);
     }
 
-    internal static unsafe void UninitFillNetworkInfoRange(CAcGSMNetworkInfo* _First, uint _Count, CAcGSMNetworkInfo* _Val, std.NativeReference* _Al)
+    internal static unsafe void UninitFillNetworkInfoRange(CAcGSMNetworkInfo* _First, uint _Count, CAcGSMNetworkInfo* _Val, std.NetworkInfoAllocator* _Al)
     {
         while (_Count != 0u)
         {
@@ -1076,7 +1076,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe CAcGSMNetworkInfo* UninitCopyNetworkInfoRange(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, CAcGSMNetworkInfo* _Dest, std.NativeReference* _Al)
+    internal static unsafe CAcGSMNetworkInfo* UninitCopyNetworkInfoRange(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, CAcGSMNetworkInfo* _Dest, std.NetworkInfoAllocator* _Al)
     {
         while ((nint)_First != (nint)_Last)
         {
@@ -1088,12 +1088,12 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe CAcGSMNetworkInfo* UninitMoveNetworkInfoRange(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, CAcGSMNetworkInfo* _Dest, std.NativeReference* _Al)
+    internal static unsafe CAcGSMNetworkInfo* UninitMoveNetworkInfoRange(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, CAcGSMNetworkInfo* _Dest, std.NetworkInfoAllocator* _Al)
     {
         return UninitCopyNetworkInfoRange(_First, _Last, _Dest, _Al);
     }
 
-    internal static unsafe void DestroyNetworkInfoElements(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, std.NativeReference* _Al)
+    internal static unsafe void DestroyNetworkInfoElements(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, std.NetworkInfoAllocator* _Al)
     {
         DestroyNetworkInfoElements(_First, _Last, _Al, SelectIteratorTag(&_First, &_Last));
     }

@@ -6,10 +6,10 @@ namespace std
     [DebugInfoInPDB]
     [NativeCppClass]
     [MiscellaneousBits(64)]
-    internal struct NativeReference
+    internal struct NetworkInfoAllocator
     {
         [SpecialName]
-        public unsafe static void CopyFrom(NativeReference* target, NativeReference* source)
+        public unsafe static void CopyFrom(NetworkInfoAllocator* target, NetworkInfoAllocator* source)
         {
             Module1.AssignAllocator(target, source);
         }
