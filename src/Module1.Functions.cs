@@ -11,8 +11,7 @@ internal partial class Module1
 
     internal static unsafe void* @new(uint size, void* _Where)
     {
-        void* t = _Where;
-        return t;
+        return _Where;
     }
 
     internal static unsafe void delete(void* t, void* @as)
@@ -183,8 +182,7 @@ internal partial class Module1
 
     internal static unsafe CCalroBex* PassThroughWrap(CCalroBex* t, CCalroBex* @as)
     {
-        CCalroBex* by = t;
-        return by;
+        return t;
     }
 
     internal static unsafe sbyte* AtlW2AHelper(sbyte* lpa, ushort* lpw, int nChars, uint acp)
@@ -208,8 +206,7 @@ internal partial class Module1
     internal static unsafe int DestroyCriticalSection(ATL.CComCriticalSection *t)
     {
         DeleteCriticalSection((_RTL_CRITICAL_SECTION*)t);
-        int @as = default(int);
-        return @as;
+        return 0;
     }
 
 
@@ -385,8 +382,7 @@ internal partial class Module1
         *(int*)((nint)t + 44) = *(int*)((nint)@as + 44);
         *(int*)((nint)t + 48) = *(int*)((nint)@as + 48);
         *(int*)((nint)t + 52) = *(int*)((nint)@as + 52);
-        CAcGSMNetworkInfo* by = t;
-        return by;
+        return t;
     }
 
     internal static unsafe void DestroyNetworkInfoVector(std.NetworkInfoVector *t)
@@ -544,8 +540,7 @@ internal partial class Module1
     internal static unsafe std.NetworkInfoIterator *AdvanceNetworkInfoIterator(std.NetworkInfoIterator *t, int _Off)
     {
         AdvanceVectorIterator((std.VectorIterator*)t, _Off);
-        std.NetworkInfoIterator* @as = t;
-        return @as;
+        return t;
     }
 
     internal static unsafe int GetIteratorDifference(std.NetworkInfoIterator *t, std.VectorIterator *_Right)
@@ -644,15 +639,12 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag *CastIteratorTag(std.random_access_iterator_tag *t, CAcGSMNetworkInfo** @as, CAcGSMNetworkInfo** by)
     {
-        std.random_access_iterator_tag *@do = t;
-        return @do;
+        return t;
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag SelectIteratorTag(CAcGSMNetworkInfo** t, CAcGSMNetworkInfo** @as)
     {
-        std._Nonscalar_ptr_iterator_tag by = default(std._Nonscalar_ptr_iterator_tag), @do = default(std._Nonscalar_ptr_iterator_tag);
-        by = @do;
-        return by;
+        return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     internal static unsafe void DestroyNetworkInfoElements(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, std.NetworkInfoAllocator *_Al, std._Nonscalar_ptr_iterator_tag _1)
@@ -677,9 +669,7 @@ internal partial class Module1
 
     internal static unsafe std._Undefined_move_tag SelectMoveTag(CAcGSMNetworkInfo** t)
     {
-        std._Undefined_move_tag @as = default(std._Undefined_move_tag), by = default(std._Undefined_move_tag);
-        @as = by;
-        return @as;
+        return default(std._Undefined_move_tag);
     }
 
     internal static unsafe void ConstructNetworkInfo(std.NetworkInfoAllocator* t, CAcGSMNetworkInfo* _Ptr, CAcGSMNetworkInfo* _Val)
@@ -706,8 +696,7 @@ internal partial class Module1
             _Dest = (CAcGSMNetworkInfo*)((nint)_Dest + 56);
             _First = (CAcGSMNetworkInfo*)((nint)_First + 56);
         }
-        CAcGSMNetworkInfo* t = _Dest;
-        return t;
+        return _Dest;
     }
 
     internal static unsafe CAcGSMNetworkInfo *MoveRangeForward(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Dest, std.NetworkInfoAllocator *_Al, std._Undefined_move_tag _4, std._Range_checked_iterator_tag _5)
@@ -729,8 +718,7 @@ internal partial class Module1
             delete(t);
         }
 
-        void *by = t;
-        return by;
+        return t;
     }
 
     internal static unsafe CAcGSMNetworkInfo *CopyRangeBackward(CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Dest, std.forward_iterator_tag _3, std._Nonscalar_ptr_iterator_tag _4, std._Range_checked_iterator_tag _5)
@@ -741,8 +729,7 @@ internal partial class Module1
             _Dest = (CAcGSMNetworkInfo*)((nint)_Dest - 56);
             CopyGsmNetworkInfo(_Dest, _Last);
         }
-        CAcGSMNetworkInfo* t = _Dest;
-        return t;
+        return _Dest;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -751,7 +738,7 @@ internal partial class Module1
         int by;
         int @as;
         int t;
-        if (__native_dllmain_reason == 0xffffffffu)
+        if (__native_dllmain_reason == uint.MaxValue)
         {
             @as = 0;
         }
@@ -761,7 +748,7 @@ internal partial class Module1
         }
         if (@as == 0)
             return true;
-        if (__native_vcclrit_reason == 0xffffffffu)
+        if (__native_vcclrit_reason == uint.MaxValue)
         {
             by = 0;
         }
@@ -792,7 +779,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsProcessInitialization()
     {
-        return ((HasPerProcessPart() && !perProcessInitialized) || HasNativePart() && !nativeInitialized && __native_startup_state == 0) ? true : false;
+        return ((HasPerProcessPart() && !perProcessInitialized) || HasNativePart() && !nativeInitialized && __native_startup_state == 0);
     }
 
     internal static void ResetExitCount()
@@ -871,7 +858,7 @@ internal partial class Module1
         if (nativeInitializedByModule)
         {
             _cexit();
-            __native_startup_state = (__enative_startup_state)0;
+            __native_startup_state = __enative_startup_state.__uninitialized;
             nativeInitializedByModule = false;
         }
         nativeInitialized = false;
@@ -939,7 +926,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe HandleRef* AllocGcHandle(HandleRef* t)
     {
-        System.IntPtr @as = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+        System.IntPtr @as = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(int*)t = (int)@as.ToPointer();
         return t;
     }
@@ -958,7 +945,7 @@ internal partial class Module1
     {
         nint by = new System.IntPtr(*(int*)@as);
         System.Runtime.InteropServices.GCHandle @do = (System.Runtime.InteropServices.GCHandle)by;
-        @do.Target = (object)t;
+        @do.Target = t;
         return @as;
     }
 
@@ -988,9 +975,8 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        bool by = true;
         int @as = 0;
-        if (EnsureExitList() == by)
+        if (EnsureExitList())
         {
             System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(32 * sizeof(void*));
             __onexitbegin_m = (void**)t.ToPointer();
@@ -1004,8 +990,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool @as = true;
-        if (EnsureExitList() == @as)
+        if (EnsureExitList())
         {
             System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(32 * sizeof(void*));
             __onexitbegin_app_domain = (void**)t.ToPointer();
@@ -1055,8 +1040,7 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo* AllocateRawNetworkInfo(uint _Count, uint _1)
     {
-        CAcGSMNetworkInfo* t = (CAcGSMNetworkInfo*)@new(_Count * 56u);
-        return t;
+        return (CAcGSMNetworkInfo*)@new(_Count * 56u);
     }
 
     internal static unsafe void CopyConstructNetworkInfo(CAcGSMNetworkInfo* _Ptr, CAcGSMNetworkInfo* _Val)
@@ -1084,8 +1068,7 @@ internal partial class Module1
             _Dest = (CAcGSMNetworkInfo*)((nint)_Dest + 56);
             _First = (CAcGSMNetworkInfo*)((nint)_First + 56);
         }
-        CAcGSMNetworkInfo* t = _Dest;
-        return t;
+        return _Dest;
     }
 
     internal static unsafe CAcGSMNetworkInfo* UninitMoveNetworkInfoRange(CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last, CAcGSMNetworkInfo* _Dest, std.NetworkInfoAllocator* _Al)

@@ -47,7 +47,7 @@ public unsafe class LifetimeTests
         var expected = new[] { "last" }.Concat(Enumerable.Repeat("middle", 40)).Concat(new[] { "first", "per-process" });
         Assert.Equal(expected, ran);
         Assert.False(Module1.nativeInitializedByModule);
-        Assert.Equal((__enative_startup_state)0, Module1.__native_startup_state);
+        Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
 
         Module1.OnAppDomainUnload(null, EventArgs.Empty);
         Assert.Equal(expected, ran);
