@@ -14,7 +14,7 @@ internal partial class Module1
         return _Where;
     }
 
-    internal static unsafe void delete(void* t, void* @as)
+    internal static unsafe void delete(void* t, void* _Where)
     {
     }
 
@@ -26,8 +26,8 @@ internal partial class Module1
 
     internal static unsafe sbyte* GetExceptionMessage(std.logic_error* t)
     {
-        sbyte* @as = GetNarrowStringText((std.NarrowString*)((nint)t + 12));
-        return @as;
+        sbyte* message = GetNarrowStringText((std.NarrowString*)((nint)t + 12));
+        return message;
     }
 
     internal static unsafe CAcByteStream* ReadProfileDetails(CAcByteStream* robjByteStream, CAcGSMProfileDet* rprfData)
@@ -180,7 +180,7 @@ internal partial class Module1
         return robjByteStream;
     }
 
-    internal static unsafe CCalroBex* PassThroughWrap(CCalroBex* t, CCalroBex* @as)
+    internal static unsafe CCalroBex* PassThroughWrap(CCalroBex* t, CCalroBex* _1)
     {
         return t;
     }
@@ -233,14 +233,13 @@ internal partial class Module1
 
     internal static unsafe uint WaitEventHandle(CAcEventHanlde *t, uint dwTimeOut)
     {
-        uint@as = default(uint);
+        uint result = default(uint);
         if (*(int*)((nint)t + 4) != 0)
         {
-            @as = WaitForSingleObject((void*)*(int*)((nint)t + 4), dwTimeOut);
+            result = WaitForSingleObject((void*)*(int*)((nint)t + 4), dwTimeOut);
         }
 
-        uint by = @as;
-        return by;
+        return result;
     }
 
     internal static unsafe void SignalEventHandle(CAcEventHanlde *t)
@@ -372,16 +371,16 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe CAcGSMNetworkInfo* CopyGsmNetworkInfo(CAcGSMNetworkInfo *t, CAcGSMNetworkInfo *@as)
+    internal static unsafe CAcGSMNetworkInfo* CopyGsmNetworkInfo(CAcGSMNetworkInfo *t, CAcGSMNetworkInfo *source)
     {
-        AssignWideString((std.WideString*)t, (std.WideString*)@as);
-        *(int*)((nint)t + 28) = *(int*)((nint)@as + 28);
-        *(int*)((nint)t + 32) = *(int*)((nint)@as + 32);
-        *(int*)((nint)t + 36) = *(int*)((nint)@as + 36);
-        *(int*)((nint)t + 40) = *(int*)((nint)@as + 40);
-        *(int*)((nint)t + 44) = *(int*)((nint)@as + 44);
-        *(int*)((nint)t + 48) = *(int*)((nint)@as + 48);
-        *(int*)((nint)t + 52) = *(int*)((nint)@as + 52);
+        AssignWideString((std.WideString*)t, (std.WideString*)source);
+        *(int*)((nint)t + 28) = *(int*)((nint)source + 28);
+        *(int*)((nint)t + 32) = *(int*)((nint)source + 32);
+        *(int*)((nint)t + 36) = *(int*)((nint)source + 36);
+        *(int*)((nint)t + 40) = *(int*)((nint)source + 40);
+        *(int*)((nint)t + 44) = *(int*)((nint)source + 44);
+        *(int*)((nint)t + 48) = *(int*)((nint)source + 48);
+        *(int*)((nint)t + 52) = *(int*)((nint)source + 52);
         return t;
     }
 
@@ -392,46 +391,46 @@ internal partial class Module1
 
     internal static unsafe uint GetNetworkInfoCount(std.NetworkInfoVector* t)
     {
-        int by;
+        int count;
         if (*(int*)((nint)t + 4) == 0)
         {
-            by = 0;
+            count = 0;
         }
         else
         {
-            by = (*(int*)((nint)t + 8) - *(int*)((nint)t + 4)) / 56;
+            count = (*(int*)((nint)t + 8) - *(int*)((nint)t + 4)) / 56;
         }
 
-        uint @as = (uint)by;
-        return @as;
+        uint result = (uint)count;
+        return result;
     }
 
     internal static unsafe uint GetNetworkInfoCapacity(std.NetworkInfoVector *t)
     {
-        int by;
+        int capacity;
         if (*(int*)((nint)t + 4) == 0)
         {
-            by = 0;
+            capacity = 0;
         }
         else
         {
-            by = (*(int*)((nint)t + 12) - *(int*)((nint)t + 4)) / 56;
+            capacity = (*(int*)((nint)t + 12) - *(int*)((nint)t + 4)) / 56;
         }
 
-        uint @as = (uint)by;
-        return @as;
+        uint result = (uint)capacity;
+        return result;
     }
 
-    internal static unsafe std.NetworkInfoIterator *GetNetworkInfoBegin(std.NetworkInfoVector *t, std.NetworkInfoIterator *@as)
+    internal static unsafe std.NetworkInfoIterator *GetNetworkInfoBegin(std.NetworkInfoVector *t, std.NetworkInfoIterator *result)
     {
-        std.NetworkInfoIterator *by = MakeNetworkInfoIterator(@as, (CAcGSMNetworkInfo*)*(int*)((nint)t + 4), (std._Container_base *)t);
-        return by;
+        std.NetworkInfoIterator *begin = MakeNetworkInfoIterator(result, (CAcGSMNetworkInfo*)*(int*)((nint)t + 4), (std._Container_base *)t);
+        return begin;
     }
 
-    internal static unsafe std.NetworkInfoIterator *GetNetworkInfoEnd(std.NetworkInfoVector *t, std.NetworkInfoIterator *@as)
+    internal static unsafe std.NetworkInfoIterator *GetNetworkInfoEnd(std.NetworkInfoVector *t, std.NetworkInfoIterator *result)
     {
-        std.NetworkInfoIterator *by = MakeNetworkInfoIterator(@as, (CAcGSMNetworkInfo*)*(int*)((nint)t + 8), (std._Container_base *)t);
-        return by;
+        std.NetworkInfoIterator *end = MakeNetworkInfoIterator(result, (CAcGSMNetworkInfo*)*(int*)((nint)t + 8), (std._Container_base *)t);
+        return end;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -440,10 +439,10 @@ internal partial class Module1
         *(int*)((nint)t + 4) = 0;
         *(int*)((nint)t + 8) = 0;
         *(int*)((nint)t + 12) = 0;
-        bool @as;
+        bool allocated;
         if (_Capacity == 0)
         {
-            @as = false;
+            allocated = false;
         }
         else
         {
@@ -458,10 +457,10 @@ internal partial class Module1
                 *(int*)((nint)t + 12) = *(int*)((nint)t + 4) + (int)_Capacity * 56;
             }
 
-            @as = true;
+            allocated = true;
         }
 
-        return @as;
+        return allocated;
     }
 
     internal static unsafe void ReleaseNetworkInfoStorage(std.NetworkInfoVector* t)
@@ -480,8 +479,8 @@ internal partial class Module1
     internal static unsafe CAcGSMNetworkInfo* UninitFillNetworkInfo(std.NetworkInfoVector *t, CAcGSMNetworkInfo *_Ptr, uint _Count, CAcGSMNetworkInfo *_Val)
     {
         UninitFillNetworkInfoRange(_Ptr, _Count, _Val, (std.NetworkInfoAllocator*)t);
-        CAcGSMNetworkInfo* @as = (CAcGSMNetworkInfo*)((nint)_Ptr + (int)(_Count * 56u));
-        return @as;
+        CAcGSMNetworkInfo* end = (CAcGSMNetworkInfo*)((nint)_Ptr + (int)(_Count * 56u));
+        return end;
     }
 
     internal static unsafe std.AllocatorHolder *InitAllocatorHolder(std.AllocatorHolder *t, std.NetworkInfoAllocator *_Al)
@@ -496,7 +495,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.NetworkInfoAllocator *AssignAllocator(std.NetworkInfoAllocator *t, std.NetworkInfoAllocator *@as)
+    internal static unsafe std.NetworkInfoAllocator *AssignAllocator(std.NetworkInfoAllocator *t, std.NetworkInfoAllocator *_Right)
     {
         return t;
     }
@@ -504,14 +503,14 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo *GetIteratorValue(std.NetworkInfoIterator *t)
     {
-        CAcGSMNetworkInfo *@as = GetVectorIteratorValue((std.VectorIterator*)t);
-        return @as;
+        CAcGSMNetworkInfo *value = GetVectorIteratorValue((std.VectorIterator*)t);
+        return value;
     }
 
     internal static unsafe uint GetMaxVectorSize(std.NetworkInfoVector* t)
     {
-        uint @as = ComputeMaxElements((std.NetworkInfoAllocator*)t);
-        return @as;
+        uint maxSize = ComputeMaxElements((std.NetworkInfoAllocator*)t);
+        return maxSize;
     }
 
     internal static unsafe void DestroyNetworkInfoRange(std.NetworkInfoVector* t, CAcGSMNetworkInfo* _First, CAcGSMNetworkInfo* _Last)
@@ -526,8 +525,8 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo *AllocateNetworkInfoBlock(std.NetworkInfoAllocator *t, uint _Count)
     {
-        CAcGSMNetworkInfo *@as = AllocateRawNetworkInfo(_Count, default(uint));
-        return @as;
+        CAcGSMNetworkInfo *block = AllocateRawNetworkInfo(_Count, default(uint));
+        return block;
     }
 
 
@@ -545,42 +544,41 @@ internal partial class Module1
 
     internal static unsafe int GetIteratorDifference(std.NetworkInfoIterator *t, std.VectorIterator *_Right)
     {
-        int @as = ComputeIteratorDistance((std.VectorIterator*)t, _Right);
-        return @as;
+        int distance = ComputeIteratorDistance((std.VectorIterator*)t, _Right);
+        return distance;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.VectorIterator *t, std.VectorIterator *_Right)
     {
-        int by;
+        int notEqual;
         if (!IteratorEquals(t, _Right))
         {
-            by = 1;
+            notEqual = 1;
         }
         else
         {
-            by = 0;
+            notEqual = 0;
         }
 
-        bool @as = by != 0;
-        return @as;
+        bool result = notEqual != 0;
+        return result;
     }
 
     internal static unsafe uint ComputeMaxElements(std.NetworkInfoAllocator *t)
     {
-        uint @as = 76695844u;
-        uint @do;
-        if (0u < @as)
+        uint maxCount = 76695844u;
+        uint result;
+        if (0u < maxCount)
         {
-            @do = @as;
+            result = maxCount;
         }
         else
         {
-            @do = 1u;
+            result = 1u;
         }
 
-        uint by = @do;
-        return by;
+        return result;
     }
 
     internal static unsafe std.VectorIterator *InitIteratorWithContainer(std.VectorIterator *t, CAcGSMNetworkInfo *_Ptr, std._Container_base *_Pvector)
@@ -597,8 +595,8 @@ internal partial class Module1
     {
         if ((*(int*)t == 0) || (*(int*)t != *(int*)_Right))
             _invalid_parameter_noinfo();
-        int @as = (*(int*)((nint)t + 4) - *(int*)((nint)_Right + 4)) / 56;
-        return @as;
+        int distance = (*(int*)((nint)t + 4) - *(int*)((nint)_Right + 4)) / 56;
+        return distance;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -606,18 +604,18 @@ internal partial class Module1
     {
         if ((*(int*)t == 0) || (*(int*)t != *(int*)_Right))
             _invalid_parameter_noinfo();
-        int by;
+        int equal;
         if (*(int*)((nint)t + 4) == *(int*)((nint)_Right + 4))
         {
-            by = 1;
+            equal = 1;
         }
         else
         {
-            by = 0;
+            equal = 0;
         }
 
-        bool @as = by != 0;
-        return @as;
+        bool result = equal != 0;
+        return result;
     }
 
     internal static unsafe std.IteratorHolder *InitIteratorBase(std.IteratorHolder *t)
@@ -628,8 +626,8 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo *UninitCopyNetworkInfo(std.NetworkInfoVector *t, CAcGSMNetworkInfo *_First, CAcGSMNetworkInfo *_Last, CAcGSMNetworkInfo *_Ptr)
     {
-        CAcGSMNetworkInfo *@as = UninitCopyNetworkInfoRange(_First, _Last, _Ptr, (std.NetworkInfoAllocator*)t);
-        return @as;
+        CAcGSMNetworkInfo *end = UninitCopyNetworkInfoRange(_First, _Last, _Ptr, (std.NetworkInfoAllocator*)t);
+        return end;
     }
 
     internal static unsafe CAcGSMNetworkInfo *UnwrapIterator(CAcGSMNetworkInfo** _It)
@@ -637,12 +635,12 @@ internal partial class Module1
         return UnwrapIterator(_It, default(std._Unchanged_checked_iterator_base_type_tag));
     }
 
-    internal static unsafe std.random_access_iterator_tag *CastIteratorTag(std.random_access_iterator_tag *t, CAcGSMNetworkInfo** @as, CAcGSMNetworkInfo** by)
+    internal static unsafe std.random_access_iterator_tag *CastIteratorTag(std.random_access_iterator_tag *t, CAcGSMNetworkInfo** _First, CAcGSMNetworkInfo** _Last)
     {
         return t;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag SelectIteratorTag(CAcGSMNetworkInfo** t, CAcGSMNetworkInfo** @as)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag SelectIteratorTag(CAcGSMNetworkInfo** _First, CAcGSMNetworkInfo** _Last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
@@ -710,10 +708,10 @@ internal partial class Module1
         FreeNetworkInfoStorage(_Ptr, 0u);
     }
 
-    internal static unsafe void *FreeNetworkInfoStorage(CAcGSMNetworkInfo *t, uint @as)
+    internal static unsafe void *FreeNetworkInfoStorage(CAcGSMNetworkInfo *t, uint flags)
     {
         DestroyGsmNetworkInfo(t);
-        if ((@as & 1u) != 0)
+        if ((flags & 1u) != 0)
         {
             delete(t);
         }
@@ -735,39 +733,39 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNativeRuntimeActive()
     {
-        int by;
-        int @as;
-        int t;
+        int vcclritReasonSet;
+        int dllmainReasonSet;
+        int active;
         if (__native_dllmain_reason == uint.MaxValue)
         {
-            @as = 0;
+            dllmainReasonSet = 0;
         }
         else
         {
-            @as = 1;
+            dllmainReasonSet = 1;
         }
-        if (@as == 0)
+        if (dllmainReasonSet == 0)
             return true;
         if (__native_vcclrit_reason == uint.MaxValue)
         {
-            by = 0;
+            vcclritReasonSet = 0;
         }
         else
         {
-            by = 1;
+            vcclritReasonSet = 1;
         }
-        if (by != 0)
+        if (vcclritReasonSet != 0)
             return true;
         if ((__native_dllmain_reason == 1u ? 1 : 0) == 0 && (__native_dllmain_reason == 0u ? 1 : 0) == 0)
         {
-            t = 1;
+            active = 1;
         }
         else
         {
-            t = 0;
+            active = 0;
         }
 
-        return t != 0;
+        return active != 0;
     }
 
     internal static unsafe int ReleaseCookie(void* cookie)
@@ -926,34 +924,34 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe HandleRef* AllocGcHandle(HandleRef* t)
     {
-        System.IntPtr @as = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
-        *(int*)t = (int)@as.ToPointer();
+        System.IntPtr handle = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(int*)t = (int)handle.ToPointer();
         return t;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeGcHandle(HandleRef* t)
     {
-        nint @as = new System.IntPtr(*(int*)t);
-        System.Runtime.InteropServices.GCHandle by = (System.Runtime.InteropServices.GCHandle)@as;
-        by.Free();
+        nint pointer = new System.IntPtr(*(int*)t);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        handle.Free();
         *(int*)t = 0;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe HandleRef* SetHandleTarget(HandleRef* @as, string t)
+    internal static unsafe HandleRef* SetHandleTarget(HandleRef* t, string message)
     {
-        nint by = new System.IntPtr(*(int*)@as);
-        System.Runtime.InteropServices.GCHandle @do = (System.Runtime.InteropServices.GCHandle)by;
-        @do.Target = t;
-        return @as;
+        nint pointer = new System.IntPtr(*(int*)t);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        handle.Target = message;
+        return t;
     }
 
     internal static unsafe string GetHandleTarget(HandleRef* t)
     {
-        nint @as = new System.IntPtr(*(int*)t);
-        System.Runtime.InteropServices.GCHandle by = (System.Runtime.InteropServices.GCHandle)@as;
-        return (string)by.Target;
+        nint pointer = new System.IntPtr(*(int*)t);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        return (string)handle.Target;
     }
 
     internal static unsafe void RegisterAtexit()
@@ -975,16 +973,16 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        int @as = 0;
+        int result = 0;
         if (EnsureExitList())
         {
             System.IntPtr t = System.Runtime.InteropServices.Marshal.AllocHGlobal(32 * sizeof(void*));
             __onexitbegin_m = (void**)t.ToPointer();
             __onexitend_m = __onexitbegin_m;
             __exit_list_size_m = 32u;
-            @as = 1;
+            result = 1;
         }
-        return @as;
+        return result;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -1003,11 +1001,11 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe System.ValueType GetHandleValue(CrtImplementationDetails.HandleSlot* t)
     {
-        uint @as = (uint)(*(int*)t);
-        if (@as != 0u)
+        uint value = (uint)(*(int*)t);
+        if (value != 0u)
         {
-            nint by = new System.IntPtr(@as);
-            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(by);
+            nint pointer = new System.IntPtr(value);
+            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
         }
         return null;
     }
@@ -1022,8 +1020,8 @@ internal partial class Module1
     internal static unsafe delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken)
     {
         System.IntPtr t;
-        System.RuntimeMethodHandle ae = GetThisModuleHandle().ResolveMethodHandle((int)(void*)methodToken);
-        t = ae.GetFunctionPointer();
+        System.RuntimeMethodHandle method = GetThisModuleHandle().ResolveMethodHandle((int)(void*)methodToken);
+        t = method.GetFunctionPointer();
         return (delegate*<void*>)t.ToPointer();
     }
 
@@ -1083,8 +1081,7 @@ internal partial class Module1
 
     internal static unsafe CAcGSMNetworkInfo* GetVectorIteratorValue(std.VectorIterator* t)
     {
-        CAcGSMNetworkInfo* @as = (CAcGSMNetworkInfo*)*(int*)((nint)t + 4);
-        return @as;
+        return (CAcGSMNetworkInfo*)*(int*)((nint)t + 4);
     }
 
     internal static unsafe std.VectorIterator* AdvanceVectorIterator(std.VectorIterator* t, int _Off)
@@ -1193,18 +1190,18 @@ internal partial class Module1
     // Takes an exit list off its fields, runs it newest first and frees it.
     internal static unsafe void RunExitList(ref void** _First, ref void** _Last)
     {
-        void** t = _First;
-        void** @as = _Last;
+        void** begin = _First;
+        void** end = _Last;
         _First = null;
         _Last = null;
-        if (t == null)
+        if (begin == null)
             return;
-        while (@as != t)
+        while (end != begin)
         {
-            @as--;
-            ((delegate*<void>)*@as)();
+            end--;
+            ((delegate*<void>)*end)();
         }
-        System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)t);
+        System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)begin);
     }
 
     internal static unsafe void UninitializeDefaultDomain()
