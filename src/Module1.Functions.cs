@@ -956,7 +956,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterAtexit()
     {
-        _atexit_m_appdomain((delegate*<void>)(&DestroyAtlReleaseManagedClassFactories));
+        _atexit_m_appdomain(&DestroyAtlReleaseManagedClassFactories);
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -1005,7 +1005,7 @@ internal partial class Module1
         if (value != 0u)
         {
             nint pointer = new System.IntPtr(value);
-            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
+            return System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
         }
         return null;
     }
